@@ -107,14 +107,14 @@ namespace BranoVia
             this.windowsForm1.Location = new System.Drawing.Point(0, 0);
             this.windowsForm1.Margin = new System.Windows.Forms.Padding(0);
             this.windowsForm1.Name = "windowsForm1";
-            this.windowsForm1.Size = new System.Drawing.Size(300, 370);
+            this.windowsForm1.Size = new System.Drawing.Size(340, 370);
             this.windowsForm1.TabIndex = 1;
             this.windowsForm1.CloseClick += new System.EventHandler(this.windowsForm1_CloseClick);
             // 
             // frmCalendar
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.ClientSize = new System.Drawing.Size(300, 370);
+            this.ClientSize = new System.Drawing.Size(340, 370);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.monthCalendar1);

@@ -19,7 +19,7 @@ namespace BranoVia
             // 
             // tTimeRound1
             // 
-            this.tTimeRound1.Location = new System.Drawing.Point(300, 64);
+            this.tTimeRound1.Location = new System.Drawing.Point(340, 64);
             this.tTimeRound1.Name = "tTimeRound1";
             this.tTimeRound1.Size = new System.Drawing.Size(257, 282);
             this.tTimeRound1.TabIndex = 5;
@@ -27,7 +27,7 @@ namespace BranoVia
             // 
             // frmCalendarTime
             // 
-            this.ClientSize = new System.Drawing.Size(580, 370);
+            this.ClientSize = new System.Drawing.Size(620, 370);
             this.Controls.Add(this.tTimeRound1);
             this.Controls.SetChildIndex(this.tTimeRound1, 0);
             this.Name = "frmCalendarTime";
