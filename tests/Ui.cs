@@ -42,16 +42,22 @@ namespace MES_JALTETOR_Z200.Tests
         /// <summary>Answers the next visible form of exactly type T once it is open.</summary>
         public static void Answer<T>(Action<T> answer) where T : Form
         {
+            Answer(form => form.GetType() == typeof(T), form => answer((T)form));
+        }
+
+        /// <summary>Answers the next visible form that matches, such as a message box by its caption.</summary>
+        public static void Answer(Func<Form, bool> match, Action<Form> answer)
+        {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form.GetType() == typeof(T) && form.Visible)
+                    if (form.Visible && match(form))
                     {
                         timer.Stop();
                         timer.Dispose();
-                        answer((T)form);
+                        answer(form);
                         return;
                     }
                 }
