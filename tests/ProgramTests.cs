@@ -25,7 +25,7 @@ namespace MES_JALTETOR_Z200.Tests
         /// <summary>Makes MES_HYDRO.sdf from its schema, as the build does, with these settings.</summary>
         static string LocalDB(Dictionary<string, string> settings)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "mes_" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Base, "LocalDB", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             var sqlite = Process.Start(new ProcessStartInfo("sqlite3", Path.Combine(folder, "MES_HYDRO.sdf"))
             {
