@@ -55,9 +55,10 @@ namespace MES_APP_Z20
             lblOperator.Caption = GetValue("sOP_NM");
 
             DataTable vTable = DataMgmt.Local_DBQuery(DataMgmt.LocalConnString);
-            sFolderName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, vTable.Rows[0]["FOLDER_NAME"].ToString());
+            string vFolder = vTable.Rows[0]["FOLDER_NAME"].ToString();
+            sFolderName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, vFolder);
             sFileExt = vTable.Rows[0]["FILE_EXT"].ToString();
-            lblFolder.Caption = vTable.Rows[0]["FOLDER_NAME"].ToString() + " (*" + sFileExt + ")";
+            lblFolder.Caption = vFolder + " (*" + sFileExt + ")";
         }
 
         private void btnWork_ButtonClick(object sender, EventArgs e)
