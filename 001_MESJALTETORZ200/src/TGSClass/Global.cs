@@ -34,22 +34,9 @@ namespace TGSClass.nsGlobal
         private static readonly string ConfigFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config.ini");
 
         /// <summary>
-        /// Reads one section; "" is the lines before the first header.
+        /// Reads one section; "" is the lines before the first header, null every line.
         /// </summary>
         public void ConfigFileReadAll(string pSection)
-        {
-            ReadConfig(pSection);
-        }
-
-        /// <summary>
-        /// Reads every line of the file, whatever its section.
-        /// </summary>
-        public void ConfigFileReadAll()
-        {
-            ReadConfig(null);
-        }
-
-        private void ReadConfig(string pSection)
         {
             string vSection = "";
             foreach (string vLine in File.ReadAllLines(ConfigFilePath))
@@ -67,6 +54,14 @@ namespace TGSClass.nsGlobal
                 if (vField != null)
                     vField.SetValue(workinfo, vText.Substring(vIndex + 1).Trim());
             }
+        }
+
+        /// <summary>
+        /// Reads every line of the file, whatever its section.
+        /// </summary>
+        public void ConfigFileReadAll()
+        {
+            ConfigFileReadAll(null);
         }
     }
 }
