@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using BranoVia;
 using Xunit;
@@ -296,21 +297,34 @@ namespace MES_JALTETOR_Z200.Tests
             });
         }
 
-        /// <summary>Presses the keyboard's key with this label where it is drawn.</summary>
-        static void Press(TKeyboard keyboard, string key)
+        /// <summary>Where the keyboard's key with this label is drawn.</summary>
+        static Point KeyAt(TKeyboard keyboard, string key)
         {
             var keys = (Array)typeof(TKeyboard).GetField("s_KeyLists", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(keyboard);
             foreach (object k in keys)
             {
                 var type = k.GetType();
-                if ((string)type.GetProperty("Key").GetValue(k) != key) continue;
-                var at = (Point)type.GetProperty("Location").GetValue(k);
-                var args = new MouseEventArgs(MouseButtons.Left, 1, at.X + 5, at.Y + 5, 0);
-                Ui.Raise(keyboard, "OnMouseDown", args);
-                Ui.Raise(keyboard, "OnMouseUp", args);
-                return;
+                if ((string)type.GetProperty("Key").GetValue(k) == key)
+                    return (Point)type.GetProperty("Location").GetValue(k);
             }
             throw new ArgumentException(key);
+        }
+
+        /// <summary>Presses the keyboard's key with this label where it is drawn.</summary>
+        static void Press(TKeyboard keyboard, string key)
+        {
+            Point at = KeyAt(keyboard, key);
+            var args = new MouseEventArgs(MouseButtons.Left, 1, at.X + 5, at.Y + 5, 0);
+            Ui.Raise(keyboard, "OnMouseDown", args);
+            Ui.Raise(keyboard, "OnMouseUp", args);
+        }
+
+        /// <summary>The letters on the same key row as this one, from left to right.</summary>
+        static string Row(TKeyboard keyboard, string first)
+        {
+            int top = KeyAt(keyboard, first).Y;
+            return new string("ABCDEFGHIJKLMNOPQRSTUVWXYZ".Where(c => KeyAt(keyboard, c.ToString()).Y == top)
+                .OrderBy(c => KeyAt(keyboard, c.ToString()).X).ToArray());
         }
 
         [Fact]
@@ -324,6 +338,15 @@ namespace MES_JALTETOR_Z200.Tests
                 keyboard.EnterKeyDown += (s, e) => enters++;
                 using (Ui.Show(keyboard, 1000, 460))
                 {
+                    // Every key is drawn, not only the one under the pointer.
+                    var image = new Bitmap(987, 414);
+                    keyboard.DrawToBitmap(image, new Rectangle(0, 0, 987, 414));
+                    foreach (string key in new[] { "A", "3" })
+                    {
+                        Point at = KeyAt(keyboard, key);
+                        Assert.NotEqual(keyboard.BackColor.ToArgb(), image.GetPixel(at.X + 10, at.Y + 10).ToArgb());
+                    }
+
                     foreach (string key in new[] { "A", "B", "7", "공백 Space", "C" })
                         Press(keyboard, key);
                     Assert.Equal("AB7 C", keyboard.Value);
@@ -335,6 +358,11 @@ namespace MES_JALTETOR_Z200.Tests
                     Press(keyboard, "삭제");
                     Assert.Equal("", keyboard.Value);
                     Press(keyboard, "엔터 Enter");
+
+                    keyboard.KeyboardType = TKeyboard.keyboardType.QWERTY;
+                    Assert.Equal("QWERTYUIOP", Row(keyboard, "Q"));
+                    Assert.Equal("ASDFGHJKL", Row(keyboard, "A"));
+                    Assert.Equal("ZXCVBNM", Row(keyboard, "Z"));
                 }
                 Assert.Equal(8, edits);
                 Assert.Equal(1, enters);

@@ -34,7 +34,8 @@ namespace BranoVia
         string s_Key_Enter_NM = "엔터 Enter";
         /// <summary>
         /// The pressed and hovered keys are tracked by index into s_KeyLists, with -1 meaning none.
-        /// Each "_before" copy lets one more paint redraw a key that was just released or left.
+        /// Each "_before" copy holds the key just pressed or hovered until the repaint after it is
+        /// released or left.
         /// </summary>
         int s_ClickKey_Index = -1;
         int s_ClickKey_Index_before = -1;
@@ -361,7 +362,8 @@ namespace BranoVia
 
         /// <summary>
         /// Moves existing keys by matching their label text. A key whose label matches none of
-        /// these cases keeps its old position.
+        /// these cases keeps its old position. Rows: 1 to 0 and delete, Q to P and clear, A to L,
+        /// '-' and enter, then Z to M, '.' and space.
         /// </summary>
         void ShowKeylayout_QWERTY()
         {
@@ -376,96 +378,96 @@ namespace BranoVia
                 // in Resize.
                 int vTop = s_Button_Top;
                 int vBtn = s_Button_Width + s_Button_Left;
-                if (k.Key == "A")
-                    k.SetLocation(s_Margin_Left + s_Button_Left, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "B")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 2 + vBtn, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "C")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 3 + vBtn * 2, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "D")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 4 + vBtn * 3, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "E")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 5 + vBtn * 4, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "F")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 6 + vBtn * 5, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "G")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 7 + vBtn * 6, vTop, s_Button_Width, s_Button_Height);
                 if (k.Key == "1")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 9 + vBtn * 8, vTop, s_Button_Width, s_Button_Height);
+                    k.SetLocation(s_Margin_Left + s_Button_Left, vTop, s_Button_Width, s_Button_Height);
                 if (k.Key == "2")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 10 + vBtn * 9, vTop, s_Button_Width, s_Button_Height);
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 2 + vBtn, vTop, s_Button_Width, s_Button_Height);
                 if (k.Key == "3")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 11 + vBtn * 10, vTop, s_Button_Width, s_Button_Height);
-
-                vTop = s_Button_Top * 3 + s_Button_Height;
-                if (k.Key == "H")
-                    k.SetLocation(s_Margin_Left + s_Button_Left, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "I")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 2 + vBtn, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "J")
                     k.SetLocation(s_Margin_Left + s_Button_Left * 3 + vBtn * 2, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "K")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 4 + vBtn * 3, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "L")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 5 + vBtn * 4, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "M")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 6 + vBtn * 5, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "N")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 7 + vBtn * 6, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == s_Key_Delete_NM)
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 8 + vBtn * 7, vTop, s_Button_Width, s_Button_Height);
                 if (k.Key == "4")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 9 + vBtn * 8, vTop, s_Button_Width, s_Button_Height);
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 4 + vBtn * 3, vTop, s_Button_Width, s_Button_Height);
                 if (k.Key == "5")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 10 + vBtn * 9, vTop, s_Button_Width, s_Button_Height);
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 5 + vBtn * 4, vTop, s_Button_Width, s_Button_Height);
                 if (k.Key == "6")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 11 + vBtn * 10, vTop, s_Button_Width, s_Button_Height);
-
-                vTop = s_Button_Top * 5 + s_Button_Height * 2;
-                if (k.Key == "O")
-                    k.SetLocation(s_Margin_Left + s_Button_Left, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "P")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 2 + vBtn, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "Q")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 3 + vBtn * 2, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "R")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 4 + vBtn * 3, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "S")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 5 + vBtn * 4, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "T")
                     k.SetLocation(s_Margin_Left + s_Button_Left * 6 + vBtn * 5, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "U")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 7 + vBtn * 6, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == s_Key_Clear_NM)
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 8 + vBtn * 7, vTop, s_Button_Width, s_Button_Height);
                 if (k.Key == "7")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 9 + vBtn * 8, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "8")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 10 + vBtn * 9, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "9")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 11 + vBtn * 10, vTop, s_Button_Width, s_Button_Height);
-
-                vTop = s_Button_Top * 7 + s_Button_Height * 3;
-                if (k.Key == "V")
-                    k.SetLocation(s_Margin_Left + s_Button_Left, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "W")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 2 + vBtn, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "X")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 3 + vBtn * 2, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "Y")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 4 + vBtn * 3, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "Z")
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 5 + vBtn * 4, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == s_Key_Space_NM)
-                    k.SetLocation(s_Margin_Left + s_Button_Left * 6 + vBtn * 5, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == "-")
                     k.SetLocation(s_Margin_Left + s_Button_Left * 7 + vBtn * 6, vTop, s_Button_Width, s_Button_Height);
-                if (k.Key == ".")
+                if (k.Key == "8")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 8 + vBtn * 7, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "9")
                     k.SetLocation(s_Margin_Left + s_Button_Left * 9 + vBtn * 8, vTop, s_Button_Width, s_Button_Height);
                 if (k.Key == "0")
                     k.SetLocation(s_Margin_Left + s_Button_Left * 10 + vBtn * 9, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == s_Key_Delete_NM)
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 11 + vBtn * 10, vTop, s_Button_Width, s_Button_Height);
+
+                vTop = s_Button_Top * 3 + s_Button_Height;
+                if (k.Key == "Q")
+                    k.SetLocation(s_Margin_Left + s_Button_Left, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "W")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 2 + vBtn, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "E")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 3 + vBtn * 2, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "R")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 4 + vBtn * 3, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "T")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 5 + vBtn * 4, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "Y")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 6 + vBtn * 5, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "U")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 7 + vBtn * 6, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "I")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 8 + vBtn * 7, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "O")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 9 + vBtn * 8, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "P")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 10 + vBtn * 9, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == s_Key_Clear_NM)
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 11 + vBtn * 10, vTop, s_Button_Width, s_Button_Height);
+
+                vTop = s_Button_Top * 5 + s_Button_Height * 2;
+                if (k.Key == "A")
+                    k.SetLocation(s_Margin_Left + s_Button_Left, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "S")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 2 + vBtn, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "D")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 3 + vBtn * 2, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "F")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 4 + vBtn * 3, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "G")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 5 + vBtn * 4, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "H")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 6 + vBtn * 5, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "J")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 7 + vBtn * 6, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "K")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 8 + vBtn * 7, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "L")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 9 + vBtn * 8, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "-")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 10 + vBtn * 9, vTop, s_Button_Width, s_Button_Height);
                 if (k.Key == s_Key_Enter_NM)
                     k.SetLocation(s_Margin_Left + s_Button_Left * 11 + vBtn * 10, vTop, s_Button_Width, s_Button_Height);
+
+                vTop = s_Button_Top * 7 + s_Button_Height * 3;
+                if (k.Key == "Z")
+                    k.SetLocation(s_Margin_Left + s_Button_Left, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "X")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 2 + vBtn, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "C")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 3 + vBtn * 2, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "V")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 4 + vBtn * 3, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "B")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 5 + vBtn * 4, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "N")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 6 + vBtn * 5, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == "M")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 7 + vBtn * 6, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == ".")
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 8 + vBtn * 7, vTop, s_Button_Width, s_Button_Height);
+                if (k.Key == s_Key_Space_NM)
+                    k.SetLocation(s_Margin_Left + s_Button_Left * 9 + vBtn * 8, vTop, s_Button_Width, s_Button_Height);
             }
             this.Refresh();
         }
@@ -666,8 +668,8 @@ namespace BranoVia
         }
 
         /// <summary>
-        /// Order matters. The pressed index is cleared and painted while the _before index still
-        /// points at the key, so Paint redraws that key unpressed. Only then is _before cleared.
+        /// Order matters. The pressed index is cleared before the repaint, so Paint redraws that
+        /// key unpressed. Only then is _before cleared.
         /// </summary>
         private void TKeyboard_MouseUp(object sender, MouseEventArgs e)
         {
@@ -711,8 +713,8 @@ namespace BranoVia
                     }
                 }
             }
-            // Pointer is over no key. Same ordering as MouseUp: the hover is cleared and painted
-            // while _before still names the old key, which is redrawn in its normal state.
+            // Pointer is over no key. Same ordering as MouseUp: the hover is cleared before the
+            // repaint, so the old key is redrawn in its normal state.
             if (s_OnKey_Index != -1)
             {
                 s_OnKey_Index = -1;
@@ -723,29 +725,17 @@ namespace BranoVia
 
 
         /// <summary>
-        /// Draws at most one key per paint. Priority is pressed, then hovered, then the key just
-        /// released, then the key just left.
+        /// Draws every key on each paint, since a paint starts from the cleared background.
+        /// ShowButton picks each key's pressed, hovered or normal look.
         /// </summary>
         private void TKeyboard_Paint(object sender, PaintEventArgs e)
 		{
             Graphics g = e.Graphics;
             if (s_KeyLists == null)
                 return;
-            if (s_ClickKey_Index >= 0)
+            for (int i = 0; i < s_KeyLists.Length; i++)
             {
-                ShowButton(g, s_ClickKey_Index);
-            }
-            else if (s_OnKey_Index >= 0)
-            {
-                ShowButton(g, s_OnKey_Index);
-            }
-            else if (s_ClickKey_Index_before >= 0)
-            {
-                ShowButton(g, s_ClickKey_Index_before);
-            }
-            else if (s_OnKey_Index_before >= 0)
-            {
-                ShowButton(g, s_OnKey_Index_before);
+                ShowButton(g, i);
             }
         }
 
