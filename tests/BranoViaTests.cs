@@ -100,19 +100,24 @@ namespace MES_JALTETOR_Z200.Tests
         }
 
         [Fact]
-        public void TLabel_click_raises_LabelClick()
+        public void TLabel_click_raises_LabelClick_and_Click_from_the_control_and_null_text_clears_it()
         {
             Ui.Run(() =>
             {
                 var label = new TLabel { Caption = "label" };
                 object sender = null;
+                int clicks = 0;
                 label.LabelClick += (s, e) => sender = s;
+                label.Click += (s, e) => clicks++;
                 using (Ui.Show(label))
                 {
                     Label inner = Ui.Part<Label>(label, "label1");
                     Ui.Raise(inner, "OnClick", EventArgs.Empty);
-                    Assert.Same(inner, sender);
+                    Assert.Same(label, sender);
+                    Assert.Equal(1, clicks);
                     Assert.Equal("label", inner.Text);
+                    label.Text = null;
+                    Assert.Equal("", inner.Text);
                 }
             });
         }

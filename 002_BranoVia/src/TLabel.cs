@@ -29,22 +29,21 @@ namespace BranoVia
         public string Caption
         {
             get { return this.label1.Text; }
-            // Only the empty string skips conversion, and a null value reaches value.ToString()
-            // and throws. The getter returns the converted text, so reading it and writing it back
-            // converts it again.
-            set { if (value == "") this.label1.Text = value; else this.label1.Text = BELNEZAClass.DD.PrgChange_String(value.ToString()); }
+            // Null and the empty string skip conversion, and the label shows no text. The getter
+            // returns the converted text, so reading it and writing it back converts it again.
+            set { if (string.IsNullOrEmpty(value)) this.label1.Text = value; else this.label1.Text = BELNEZAClass.DD.PrgChange_String(value.ToString()); }
         }
 
         public string Value
         {
             get { return this.label1.Text; }
-            set { if (value == "") this.label1.Text = value; else this.label1.Text = BELNEZAClass.DD.PrgChange_String(value.ToString()); }
+            set { if (string.IsNullOrEmpty(value)) this.label1.Text = value; else this.label1.Text = BELNEZAClass.DD.PrgChange_String(value.ToString()); }
         }
 
         public override string Text
         {
             get { return this.label1.Text; }
-            set { if (value == "") this.label1.Text = value; else this.label1.Text = BELNEZAClass.DD.PrgChange_String(value.ToString()); }
+            set { if (string.IsNullOrEmpty(value)) this.label1.Text = value; else this.label1.Text = BELNEZAClass.DD.PrgChange_String(value.ToString()); }
         }
         /// <summary>
         /// 보드의 하단 표시 여부를 선택합니다.
@@ -167,9 +166,10 @@ namespace BranoVia
         //내부 이벤트
         private void label1_Click(object sender, EventArgs e)
         {
-            // The sender is label1, not this control, and clicks on the label do not raise this
-            // control's own Click event.
-            if (this.labelClick != null) this.labelClick(sender, e);
+            // The label covers the whole control, so its click is this control's Click too. The
+            // sender passed on is this control.
+            this.OnClick(e);
+            if (this.labelClick != null) this.labelClick(this, e);
         }
 
         private void TLabel_BackColorChanged(object sender, EventArgs e)
