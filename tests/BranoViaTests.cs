@@ -447,16 +447,29 @@ namespace MES_JALTETOR_Z200.Tests
                 table.Columns.Add("CODE_NM");
                 table.Rows.Add("A1", "First");
                 table.Rows.Add("B2", "Second");
+                table.Rows.Add("c3", "Third");
                 var matrix = new TMatrixButtonV { DataSource = table, Size = new Size(200, 400) };
                 string clicked = null;
                 matrix.ButtonClick += (s, e) => clicked = matrix.Value + "/" + matrix.ValueName;
                 using (Ui.Show(matrix))
                 {
                     matrix.DataBind();
-                    Assert.Equal(2, matrix.ButtonCount);
+                    Assert.Equal(3, matrix.ButtonCount);
                     matrix.ClickButton(1);
                     Assert.Equal("B2/Second", clicked);
                     Assert.Equal(Color.Red, Ui.Part<TButton>(matrix, "Button2").ForeColor);
+
+                    matrix.Value = "c3";
+                    Assert.Equal(2, matrix.SelectedIndex);
+                    // A window start near the end leaves the last button empty.
+                    matrix.RowTopIndex = 1;
+                    Assert.Equal("", Ui.Part<TButton>(matrix, "Button3").Text);
+                    // A button hidden by a shorter table no longer stands for a row.
+                    matrix.RowTopIndex = 0;
+                    table.Rows.RemoveAt(2);
+                    matrix.DataBind();
+                    matrix.Value = "ZZ";
+                    Assert.Equal("", matrix.Value);
                 }
             });
         }

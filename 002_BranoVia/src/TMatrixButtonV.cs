@@ -273,6 +273,8 @@ namespace BranoVia
 				// Nothing happens when the table has no rows, and the current selection is kept.
 				if (sDataTable.Rows.Count > 0)
 				{
+					// The stored values are compared upper-cased, so the given value is too.
+					value = value.ToUpper();
 					// The buttons are checked in order from Button1, so when several rows share a
 					// value, the leftmost visible button wins.
 					if (Button1.Tag != null && value == sDataTable.Rows[Convert.ToInt32(Button1.Tag.ToString())][data_COLUMN.ValueMember].ToString().ToUpper())
@@ -513,8 +515,8 @@ namespace BranoVia
 				// 4 + i * 83.
 				int startLeft = (marginWidth - (buttonWidth * sButtonCount)) / 2;
 
-				// All ten slots are visited so that buttons beyond the count are hidden. Shrinking
-				// the count from 10 to 3 hides Button4 to Button10 here.
+				// All ten slots are visited so that buttons beyond the count are hidden and lose
+				// their row Tag. Shrinking the count from 10 to 3 hides Button4 to Button10 here.
 				for (int i = 0; i < 10; i++)
 				{
 					if (i < sButtonCount)
@@ -592,16 +594,16 @@ namespace BranoVia
 					}
 					else
 					{
-						if (i == 0) Button1.Visible = false;
-						if (i == 1) Button2.Visible = false;
-						if (i == 2) Button3.Visible = false;
-						if (i == 3) Button4.Visible = false;
-						if (i == 4) Button5.Visible = false;
-						if (i == 5) Button6.Visible = false;
-						if (i == 6) Button7.Visible = false;
-						if (i == 7) Button8.Visible = false;
-						if (i == 8) Button9.Visible = false;
-						if (i == 9) Button10.Visible = false;
+						if (i == 0) { Button1.Visible = false; Button1.Tag = null; }
+						if (i == 1) { Button2.Visible = false; Button2.Tag = null; }
+						if (i == 2) { Button3.Visible = false; Button3.Tag = null; }
+						if (i == 3) { Button4.Visible = false; Button4.Tag = null; }
+						if (i == 4) { Button5.Visible = false; Button5.Tag = null; }
+						if (i == 5) { Button6.Visible = false; Button6.Tag = null; }
+						if (i == 6) { Button7.Visible = false; Button7.Tag = null; }
+						if (i == 7) { Button8.Visible = false; Button8.Tag = null; }
+						if (i == 8) { Button9.Visible = false; Button9.Tag = null; }
+						if (i == 9) { Button10.Visible = false; Button10.Tag = null; }
 					}
 				}
 			}
@@ -652,10 +654,10 @@ namespace BranoVia
             for (int i = sRowTopIndex; i < (sRowTopIndex + sButtonCount); i++)
 			{
 				// The row index is stored as a string, and RowIndex and the Value setter parse it
-				// back with Convert.ToInt32.
-				tag = i.ToString();
-				// With an empty table, text keeps its initial empty string.
-				if (sDataTable.Rows.Count > 0)
+				// back with Convert.ToInt32. A button past the table's end gets no Tag and no text.
+				tag = (i < sDataTable.Rows.Count) ? i.ToString() : null;
+				text = "";
+				if (i < sDataTable.Rows.Count)
                 {
                     text = sDataTable.Rows[i][data_COLUMN.DisplayMember].ToString();
                 }
@@ -1182,7 +1184,6 @@ namespace BranoVia
 		/// </summary>
 		public void SetTextAlign(int index, ContentAlignment pTextAlign)
 		{
-			Button1.TextAlign = pTextAlign;
 			switch (index)
 			{
 				case 0: Button1.TextAlign = pTextAlign; break;
