@@ -11,7 +11,7 @@ namespace MES_JALTETOR_Z200.Tests
     public class BranoViaTests
     {
         [Fact]
-        public void WindowsForm_click_on_the_X_raises_CloseClick_and_a_drag_moves_the_parent()
+        public void WindowsForm_click_on_the_X_raises_CloseClick_a_drag_moves_the_parent_and_the_icon_shows()
         {
             Ui.Run(() =>
             {
@@ -31,6 +31,13 @@ namespace MES_JALTETOR_Z200.Tests
                     Ui.Raise(frame, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 110, 25, 0));
                     Ui.Raise(frame, "OnMouseUp", press);
                     Assert.Equal(new Point(start.X + 10, start.Y + 5), form.Location);
+
+                    var blue = new Bitmap(16, 16);
+                    using (Graphics g = Graphics.FromImage(blue)) g.Clear(Color.Blue);
+                    frame.Title_Icon = Icon.FromHandle(blue.GetHicon());
+                    var image = new Bitmap(frame.Width, frame.Height);
+                    frame.DrawToBitmap(image, new Rectangle(0, 0, frame.Width, frame.Height));
+                    Assert.Equal(Color.Blue.ToArgb(), image.GetPixel(frame.BorderWidth + 8, frame.BorderWidth + 8).ToArgb());
                 }
             });
         }

@@ -23,7 +23,7 @@ namespace BranoVia
         }
 
         /// <summary>
-        /// Raised by both a single click and a double click on the close area.
+        /// Raised once by a click on the close area, also when it is the first of a double click.
         /// </summary>
         EventHandler closeclick;
         [Browsable(true), Description("창닫기X를 클릭할 때 발생한다.")]
@@ -258,34 +258,33 @@ namespace BranoVia
                 H = s_Title_Height;
             }
 
-            if( s_Title_Icon != null )
-            g.DrawIcon(s_Title_Icon , X + s_Border_Width , Y + s_Border_Width );
-
-
             mRect = new Rectangle(X+ 1 , Y + 1, Width - 2, H);
             // A gradient with equal start and end colours fills solid.
-            mB = new LinearGradientBrush(mRect, s_BorderColor, s_BorderColor ,0, true);
+            using (mB = new LinearGradientBrush(mRect, s_BorderColor, s_BorderColor ,0, true))
             g.FillRectangle( mB , mRect);
 
             mRect = new Rectangle(X+ 1, Y + 1 + H, s_Border_Width, Height );
-            mB = new LinearGradientBrush(mRect, s_BorderColor, s_BorderColor, 0, false);
+            using (mB = new LinearGradientBrush(mRect, s_BorderColor, s_BorderColor, 0, false))
             g.FillRectangle(mB, mRect);
 
             mRect = new Rectangle(X + Width - s_Border_Width - 1 , Y + 1 + H, s_Border_Width , Height);
-            mB = new LinearGradientBrush(mRect, s_BorderColor, s_BorderColor , 0, false);
+            using (mB = new LinearGradientBrush(mRect, s_BorderColor, s_BorderColor , 0, false))
             g.FillRectangle(mB, mRect);
 
             // The bottom strip sits between the two side strips. At the default 283×227 size and
             // border 5 it is (6,222,271,5).
             mRect = new Rectangle(X+1+ s_Border_Width , Height - s_Border_Width, Width - 2 - s_Border_Width - s_Border_Width, s_Border_Width);
-            mB = new LinearGradientBrush(mRect, s_BorderColor, s_BorderColor, 0, false);
+            using (mB = new LinearGradientBrush(mRect, s_BorderColor, s_BorderColor, 0, false))
             g.FillRectangle(mB, mRect);
 
             // Client fill. With the defaults it is (5,51,271,170).
             mRect = new Rectangle(X + 1 + s_Border_Width - 1 , Y + 1 + H , Width - 2 - s_Border_Width - s_Border_Width, Height - 2 - H - s_Border_Width );
-            mB = new LinearGradientBrush(mRect, this.BackColor, this.BackColor, 0, false);
+            using (mB = new LinearGradientBrush(mRect, this.BackColor, this.BackColor, 0, false))
             g.FillRectangle(mB, mRect);
 
+            // The icon goes over the title band, so it is drawn after the fills.
+            if( s_Title_Icon != null )
+            g.DrawIcon(s_Title_Icon , X + s_Border_Width , Y + s_Border_Width );
 
             // DrawRectangle covers width+1 pixels, so Width-1 keeps the outline inside the
             // control.
@@ -355,15 +354,8 @@ namespace BranoVia
         Point lastLocation;
         private void WindowsForm_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (s_Close_Visible)
-            {
-                // A double click on the X reaches MouseClick for the first press and this handler
-                // for the second, so CloseClick fires twice.
-                if (e.X >= this.Width - 49 && e.Y <= s_Title_Height)
-                {
-                    if (closeclick != null) closeclick(sender, e);
-                }
-            }
+            // A double click on the X reaches MouseClick for the first press, which already
+            // raised CloseClick, so the second press raises nothing.
         }
 
         /// <summary>
