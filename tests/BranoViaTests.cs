@@ -391,12 +391,18 @@ namespace MES_JALTETOR_Z200.Tests
                     Ui.Answer<frmEditText>(f =>
                     {
                         TKeyboard keyboard = Ui.Part<TKeyboard>(f, "tKeyboard1");
+                        TextBox box = Ui.Part<TextBox>(f, "textBox1");
                         Press(keyboard, "Y");
-                        Assert.Equal("XY", Ui.Part<TextBox>(f, "textBox1").Text);
+                        Assert.Equal("XY", box.Text);
+                        // A selection made with Shift and an arrow key is replaced by the next key.
+                        box.Select(0, 1);
+                        Ui.Raise(box, "OnKeyUp", new KeyEventArgs(Keys.Shift | Keys.Right));
+                        Press(keyboard, "Z");
+                        Assert.Equal("ZY", box.Text);
                         Press(keyboard, "엔터 Enter");
                     });
                     Assert.Equal(DialogResult.OK, frm.ShowDialog());
-                    Assert.Equal("XY", frm.Value);
+                    Assert.Equal("ZY", frm.Value);
                 }
             });
         }

@@ -169,11 +169,11 @@ namespace BranoVia
 
         private void textBox1_KeyUp(object sender, KeyEventArgs e)
         {
-            // Physical key edits are copied to the keyboard, so the next on-screen key edits the
-            // current text.
+            // Physical key edits and selections are copied to the keyboard, so the next on-screen
+            // key edits the current text and replaces the current selection.
             this.tKeyboard1.Value = this.textBox1.Text;
             this.tKeyboard1.CursorLocation = this.textBox1.SelectionStart;
-            this.textBox1.SelectionLength = 0;
+            this.tKeyboard1.CursorSelectionLength = this.textBox1.SelectionLength;
             // Return accepts the input, the same as the on-screen Enter key.
             if (e.KeyCode == Keys.Return)
             {
