@@ -627,23 +627,23 @@ namespace BranoVia
                 ww = ww - s_BorderWidth;
                 // The border line is drawn at the fixed coordinate 1 whatever BorderWidth is, so a
                 // wide pen is centred on that line rather than filling the reserved strip.
-                if (s_BorderWidth > 0) g.DrawLine(new Pen(s_BorderColor, s_BorderWidth), 1, 1, 1, this.Height);
+                if (s_BorderWidth > 0) using (Pen vPen = new Pen(s_BorderColor, s_BorderWidth)) g.DrawLine(vPen, 1, 1, 1, this.Height);
             }
             if (s_BorderTop)
             {
                 jj = jj + s_BorderWidth;
                 hh = hh - s_BorderWidth;
-                if (s_BorderWidth > 0) g.DrawLine(new Pen(s_BorderColor, s_BorderWidth), 1, 1, this.Width, 1);
+                if (s_BorderWidth > 0) using (Pen vPen = new Pen(s_BorderColor, s_BorderWidth)) g.DrawLine(vPen, 1, 1, this.Width, 1);
             }
             if (s_BorderRight)
             {
                 ww = ww - s_BorderWidth;
-                if (s_BorderWidth > 0) g.DrawLine(new Pen(s_BorderColor, s_BorderWidth), this.Width - 1, 1, this.Width - 1, this.Height);
+                if (s_BorderWidth > 0) using (Pen vPen = new Pen(s_BorderColor, s_BorderWidth)) g.DrawLine(vPen, this.Width - 1, 1, this.Width - 1, this.Height);
             }
             if (s_BorderBottom)
             {
                 hh = hh - s_BorderWidth;
-                if (s_BorderWidth > 0) g.DrawLine(new Pen(s_BorderColor, s_BorderWidth), 1, this.Height - 1, this.Width, this.Height - 1);
+                if (s_BorderWidth > 0) using (Pen vPen = new Pen(s_BorderColor, s_BorderWidth)) g.DrawLine(vPen, 1, this.Height - 1, this.Width, this.Height - 1);
             }
 
 
@@ -759,14 +759,14 @@ namespace BranoVia
                 // so the fill is skipped in that case.
                 if (Upper.Width > 0 && Upper.Height > 0)
                 {
-                    aPincello = new System.Drawing.Drawing2D.LinearGradientBrush(Upper, Color.FromArgb(229, 244, 252), Color.FromArgb(196, 229, 246), 90, true);
+                    using (aPincello = new System.Drawing.Drawing2D.LinearGradientBrush(Upper, Color.FromArgb(229, 244, 252), Color.FromArgb(196, 229, 246), 90, true))
                     g.FillRectangle(aPincello, Upper);
                 }
 
                 if (Lower.Width > 0 && Lower.Height > 0)
                 {
                     System.Drawing.Drawing2D.LinearGradientBrush Pincello1;
-                    Pincello1 = new System.Drawing.Drawing2D.LinearGradientBrush(Lower, Color.FromArgb(152, 209, 239), Color.FromArgb(104, 179, 219), 90, true);
+                    using (Pincello1 = new System.Drawing.Drawing2D.LinearGradientBrush(Lower, Color.FromArgb(152, 209, 239), Color.FromArgb(104, 179, 219), 90, true))
                     g.FillRectangle(Pincello1, Lower);
                 }
             }
@@ -782,7 +782,7 @@ namespace BranoVia
                     if (Upper.Width > 0 && Upper.Height > 0)
                     {
                         System.Drawing.Drawing2D.LinearGradientBrush Pincello;
-                        Pincello = new System.Drawing.Drawing2D.LinearGradientBrush(Upper, Color.FromArgb(232, 246, 253), Color.FromArgb(217, 240, 252), 90, true);
+                        using (Pincello = new System.Drawing.Drawing2D.LinearGradientBrush(Upper, Color.FromArgb(232, 246, 253), Color.FromArgb(217, 240, 252), 90, true))
 
                         g.FillRectangle(Pincello, Upper);
                     }
@@ -790,7 +790,7 @@ namespace BranoVia
                     if (Lower.Width > 0 && Lower.Height > 0)
                     {
                         System.Drawing.Drawing2D.LinearGradientBrush Pincello1;
-                        Pincello1 = new System.Drawing.Drawing2D.LinearGradientBrush(Lower, Color.FromArgb(190, 230, 253), Color.FromArgb(172, 220, 247), 90, true);
+                        using (Pincello1 = new System.Drawing.Drawing2D.LinearGradientBrush(Lower, Color.FromArgb(190, 230, 253), Color.FromArgb(172, 220, 247), 90, true))
                         g.FillRectangle(Pincello1, Lower);
                     }
                 }
@@ -799,14 +799,14 @@ namespace BranoVia
                     if (Upper.Width > 0 && Upper.Height > 0)
                     {
                         System.Drawing.Drawing2D.LinearGradientBrush Pincello;
-                        Pincello = new System.Drawing.Drawing2D.LinearGradientBrush(Upper, Color.FromArgb(242, 242, 242), Color.FromArgb(235, 235, 235), 90, true);
+                        using (Pincello = new System.Drawing.Drawing2D.LinearGradientBrush(Upper, Color.FromArgb(242, 242, 242), Color.FromArgb(235, 235, 235), 90, true))
                         g.FillRectangle(Pincello, Upper);
                     }
 
                     if (Lower.Width > 0 && Lower.Height > 0)
                     {
                         System.Drawing.Drawing2D.LinearGradientBrush Pincello1;
-                        Pincello1 = new System.Drawing.Drawing2D.LinearGradientBrush(Lower, Color.FromArgb(221, 221, 221), Color.FromArgb(207, 207, 207), 90, true);
+                        using (Pincello1 = new System.Drawing.Drawing2D.LinearGradientBrush(Lower, Color.FromArgb(221, 221, 221), Color.FromArgb(207, 207, 207), 90, true))
                         g.FillRectangle(Pincello1, Lower);
                     }
                 }
@@ -818,7 +818,7 @@ namespace BranoVia
             // caption area, between the picture and the icon column.
             if (s_ButtonSelected)
             {
-                g.DrawRectangle(new Pen(s_BorderColorSelect, s_SelectedWidth), ii + 4 + ImageWidth, jj + 4, ww - 10 - ImageWidth - iWidth, hh - 10);
+                using (Pen vPen = new Pen(s_BorderColorSelect, s_SelectedWidth)) g.DrawRectangle(vPen, ii + 4 + ImageWidth, jj + 4, ww - 10 - ImageWidth - iWidth, hh - 10);
             }
             // The caption area uses the full face height and does not include the 3-pixel frame
             // inset. The alignment in DrawLabel is measured against this rectangle.
@@ -830,15 +830,15 @@ namespace BranoVia
             {
                 // The colour of the caption depends only on ButtonSelected: selected draws with
                 // ForeColorSelect, unselected with the current ForeColor.
-                System.Drawing.Brush Neri = new System.Drawing.Drawing2D.LinearGradientBrush(Lren, s_ForeColorSelect, s_ForeColorSelect, 0, true);
-                System.Drawing.Brush Blacks = new System.Drawing.Drawing2D.LinearGradientBrush(Lren, this.ForeColor, this.ForeColor, 0, true);
+                using (System.Drawing.Brush Neri = new System.Drawing.Drawing2D.LinearGradientBrush(Lren, s_ForeColorSelect, s_ForeColorSelect, 0, true))
+                using (System.Drawing.Brush Blacks = new System.Drawing.Drawing2D.LinearGradientBrush(Lren, this.ForeColor, this.ForeColor, 0, true))
 
                 if (s_ButtonSelected)
                     DrawLabel(g, s_Text, this.Font, Lren, s_TextAlign, Neri);
                 else
                     DrawLabel(g, s_Text, this.Font, Lren, s_TextAlign, Blacks);
             }
-
+            gray.Dispose();
         }
         private void TButton_Resize(object sender, EventArgs e)
         {

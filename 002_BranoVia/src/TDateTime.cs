@@ -433,7 +433,8 @@ namespace BranoVia
                     // the button, not this control. Programmatic setters never raise it.
                     if (this.editValue != null) this.editValue(sender, e);  // EditValue   
                 }
-
+                // A form shown with ShowDialog is not disposed when it closes.
+                frm.Dispose();
 
             }
             else
@@ -449,6 +450,7 @@ namespace BranoVia
                     ValueReferesh();
                     if (this.editValue != null) this.editValue(sender, e);  // EditValue    
                 }
+                frm.Dispose();
             }
 
 

@@ -948,12 +948,12 @@ namespace BranoVia
                 // when both sides are positive. Very small keys can get there after a Resize.
                 if (r1.Width > 0 && r1.Height > 0)
                 {
-                    LinearGradientBrush lgb1_rect = new LinearGradientBrush(r1, Color.FromArgb(229, 244, 252), Color.FromArgb(196, 229, 246), 90, true);
+                    using (LinearGradientBrush lgb1_rect = new LinearGradientBrush(r1, Color.FromArgb(229, 244, 252), Color.FromArgb(196, 229, 246), 90, true))
                     g.FillRectangle(lgb1_rect, r1);
                 }
                 if (r2.Width > 0 && r2.Height > 0)
                 {
-                    LinearGradientBrush lgb2_rect = new LinearGradientBrush(r2, Color.FromArgb(152, 209, 239), Color.FromArgb(104, 179, 219), 90, true);
+                    using (LinearGradientBrush lgb2_rect = new LinearGradientBrush(r2, Color.FromArgb(152, 209, 239), Color.FromArgb(104, 179, 219), 90, true))
                     g.FillRectangle(lgb2_rect, r2);
                 }
             } 
@@ -971,12 +971,12 @@ namespace BranoVia
                 {
                     if (r1.Width > 0 && r1.Height > 0)
                     {
-                        LinearGradientBrush lgb1_rect = new LinearGradientBrush(r1, Color.FromArgb(232, 246, 253), Color.FromArgb(217, 240, 252), 90, true);
+                        using (LinearGradientBrush lgb1_rect = new LinearGradientBrush(r1, Color.FromArgb(232, 246, 253), Color.FromArgb(217, 240, 252), 90, true))
                         g.FillRectangle(lgb1_rect, r1);
                     }
                     if (r2.Width > 0 && r2.Height > 0)
                     {
-                        LinearGradientBrush lgb2_rect = new LinearGradientBrush(r2, Color.FromArgb(190, 230, 253), Color.FromArgb(172, 220, 247), 90, true);
+                        using (LinearGradientBrush lgb2_rect = new LinearGradientBrush(r2, Color.FromArgb(190, 230, 253), Color.FromArgb(172, 220, 247), 90, true))
                         g.FillRectangle(lgb2_rect, r2);
                     }
                 }
@@ -984,12 +984,12 @@ namespace BranoVia
                 {
                     if (r1.Width > 0 && r1.Height > 0)
                     {
-                        LinearGradientBrush lgb1_rect = new LinearGradientBrush(r1, Color.FromArgb(242, 242, 242), Color.FromArgb(235, 235, 235), 90, true);
+                        using (LinearGradientBrush lgb1_rect = new LinearGradientBrush(r1, Color.FromArgb(242, 242, 242), Color.FromArgb(235, 235, 235), 90, true))
                         g.FillRectangle(lgb1_rect, r1);
                     }
                     if (r2.Width > 0 && r2.Height > 0)
                     {
-                        LinearGradientBrush lgb2_rect = new LinearGradientBrush(r2, Color.FromArgb(221, 221, 221), Color.FromArgb(207, 207, 207), 90, true);
+                        using (LinearGradientBrush lgb2_rect = new LinearGradientBrush(r2, Color.FromArgb(221, 221, 221), Color.FromArgb(207, 207, 207), 90, true))
                         g.FillRectangle(lgb2_rect, r2);
                     }
                 }
@@ -1003,10 +1003,10 @@ namespace BranoVia
                 Brush s_ForeColor_Disable = System.Drawing.Brushes.Red;
                 // A gradient with the same start and end colour, giving a solid brush in the key's
                 // ForeColor.
-                Brush s_ForeBrush = new LinearGradientBrush(rContent, k.ForeColor, k.ForeColor, 0F, true);
+                using (Brush s_ForeBrush = new LinearGradientBrush(rContent, k.ForeColor, k.ForeColor, 0F, true))
                 // Uses the control's font family with the key's own size, in bold. The control
                 // Font's size and style are not used.
-                Font s_ItemFont = new Font(this.Font.Name, k.FontSize, System.Drawing.FontStyle.Bold);
+                using (Font s_ItemFont = new Font(this.Font.Name, k.FontSize, System.Drawing.FontStyle.Bold))
                 DrawLabel(g, k.Key, s_ItemFont, rContent, ContentAlignment.MiddleCenter, s_ForeBrush);
             }
             

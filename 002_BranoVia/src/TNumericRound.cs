@@ -340,6 +340,7 @@ namespace BranoVia
                 // The value uses culture thousands separators and is followed by the title at the
                 // top-left.
                 e.Graphics.DrawString(sValueInt.ToString("N0") + sValueTitle, sFont, sBrush, 0, 0);
+                sFont.Dispose();
 
                 sFont = new Font(this.Font.Name, sValueRemark_FontSize);
                 sFormat.Alignment = StringAlignment.Far;
@@ -373,6 +374,8 @@ namespace BranoVia
                 Point sCenter = new Point(centerX, centerY);
                 Point sNeedleEnd = new Point(centerX + needleX, centerY + needleY);
                 e.Graphics.DrawLine(sNeedlePen, sCenter, sNeedleEnd);
+                // The drawing objects are released at once instead of waiting for the finalizer.
+                sFont.Dispose(); sScaleFont.Dispose(); sFormat.Dispose(); sBrush.Dispose(); sCirclePen.Dispose(); sNeedlePen.Dispose();
             }
             catch (Exception)
             {

@@ -195,7 +195,6 @@ namespace BranoVia {
 
                     frm.Caption = sCaption;
                     frm.Value = tTextBox1.Value;
-                    Application.DoEvents();
 
                     // On Cancel the value and Tag stay unchanged and no event is raised. On OK
                     // both take the dialog result, then EnterKeyDown fires with this control as

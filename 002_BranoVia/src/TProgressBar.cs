@@ -65,8 +65,11 @@ namespace BranoVia
             set
             {
                 sValueMax = value;
-                // ValueMax must not be zero, because decimal division by zero throws.
+                // ValueMax must not be zero, because decimal division by zero throws. The rate is
+                // capped and redrawn as in Value.
                 sValueRate = sValue / sValueMax;
+                if (sValueRate > 1) sValueRate = 1;
+                this.Refresh();
             }
         }
 
@@ -168,11 +171,11 @@ namespace BranoVia
                     h = this.Height - y;
 
                     //지우기
-                    _SolidBrush = new SolidBrush(this.BackColor);
+                    using (_SolidBrush = new SolidBrush(this.BackColor))
                     g.FillRectangle(_SolidBrush, x, 0, w, y);
 
                     //진행바
-                    _SolidBrush = new SolidBrush(sProgressColor);
+                    using (_SolidBrush = new SolidBrush(sProgressColor))
                     g.FillRectangle(_SolidBrush, x, y, w, h);
 
                     _Text = (sValueRate * 100).ToString("N0") + "%";
@@ -194,7 +197,7 @@ namespace BranoVia
                     x = Convert.ToInt32(((double)this.Width - _SizeF.Width) / 2);
                     _RectF = new RectangleF(x, _tmpXY, _SizeF.Width, _SizeF.Height);
 
-                    _SolidBrush = new SolidBrush(this.ForeColor);
+                    using (_SolidBrush = new SolidBrush(this.ForeColor))
                     g.DrawString(((sValueRate * 100).ToString("N0") + "%"), this.Font, _SolidBrush, _RectF);
                 }
                 else
@@ -208,11 +211,11 @@ namespace BranoVia
 
 
                     //지우기
-                    _SolidBrush = new SolidBrush(this.BackColor);
+                    using (_SolidBrush = new SolidBrush(this.BackColor))
                     g.FillRectangle(_SolidBrush, w, y, this.Width - w, h);
 
                     //진행바
-                    _SolidBrush = new SolidBrush(sProgressColor);
+                    using (_SolidBrush = new SolidBrush(sProgressColor))
                     g.FillRectangle(_SolidBrush, x, y, w, h);
 
                     _Text = (sValueRate * 100).ToString("N0") + "%";
@@ -235,7 +238,7 @@ namespace BranoVia
                     _tmpXY = Convert.ToInt32((Height - _SizeF.Height) / 2);
                     _RectF = new RectangleF(x, _tmpXY, _SizeF.Width, _SizeF.Height);
 
-                    _SolidBrush = new SolidBrush(this.ForeColor);
+                    using (_SolidBrush = new SolidBrush(this.ForeColor))
                     g.DrawString(_Text, this.Font, _SolidBrush, _RectF);
                 }
             }

@@ -91,7 +91,8 @@ namespace BranoVia
 
         /// <summary>
         /// The border is PanelMargin's margin inside the table cell. Any non-zero side reads as on,
-        /// and turning a side on sets it to 2, as in the designer.
+        /// and turning a side on sets it to 2, as in the designer. The text box is then laid out
+        /// again for the new margin.
         /// </summary>
         [Description("보드영역 하단 표시 여부를 선택합니다.")]
         [Category("보드")]
@@ -109,6 +110,7 @@ namespace BranoVia
                 sTemp = PanelMargin.Margin;
                 if (value == true) sTemp.Bottom = 2; else sTemp.Bottom = 0;
                 PanelMargin.Margin = sTemp;
+                TTextBox_Resize(null, null);
             }
         }
 
@@ -126,6 +128,7 @@ namespace BranoVia
                 sTemp = PanelMargin.Margin;
                 if (value == true) sTemp.Left = 2; else sTemp.Left = 0;
                 PanelMargin.Margin = sTemp;
+                TTextBox_Resize(null, null);
             }
         }
 
@@ -143,6 +146,7 @@ namespace BranoVia
                 sTemp = PanelMargin.Margin;
                 if (value == true) sTemp.Right = 2; else sTemp.Right = 0;
                 PanelMargin.Margin = sTemp;
+                TTextBox_Resize(null, null);
             }
         }
 
@@ -160,6 +164,7 @@ namespace BranoVia
                 sTemp = PanelMargin.Margin;
                 if (value == true) sTemp.Top = 2; else sTemp.Top = 0;
                 PanelMargin.Margin = sTemp;
+                TTextBox_Resize(null, null);
             }
         }
 

@@ -365,7 +365,7 @@ namespace BranoVia
             set
             {
                 this.BackColor = value;
-                this.BackColor = value;
+                this.tableLayoutPanel1.BackColor = value;
             }
         }
 
