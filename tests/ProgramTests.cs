@@ -110,6 +110,11 @@ namespace MES_JALTETOR_Z200.Tests
                 using (MES_JALTETOR_Z200 form = Open())
                     Assert.EndsWith("SQL(HOST:127.0.0.4,DB:MES_HYDRO) 연결 FAIL", form.Text);
 
+                // A settings table with no row yet, as before the first save.
+                DataMgmt.Local_DBExecute(DataMgmt.LocalConnString, "DELETE FROM CONFIG", new Dictionary<string, string>());
+                using (MES_JALTETOR_Z200 form = Open())
+                    Assert.EndsWith("SQL(HOST:,DB:) 연결 FAIL", form.Text);
+
                 string log = File.ReadAllText(Path.Combine(Base, "Log", DateTime.Now.ToString("yyyyMMdd") + ".log"));
                 Assert.Contains(" APP START SUCCESS", log);
             });
@@ -178,6 +183,16 @@ namespace MES_JALTETOR_Z200.Tests
                         Assert.Equal("127.0.0.5", Setting("DB_IP"));
                         Assert.Equal(".txt", Setting("FILE_EXT"));
                         Assert.Equal("특성 시험검사 출력기, SQL(HOST:127.0.0.5,DB:MES_HYDRO) 연결 OK", form.Text);
+
+                        // With no row yet, the first save adds it.
+                        DataMgmt.Local_DBExecute(DataMgmt.LocalConnString, "DELETE FROM CONFIG", new Dictionary<string, string>());
+                        Ui.Answer<POP_Z2001M1>(popup =>
+                        {
+                            Edit(popup, "DB_IP", "127.0.0.5");
+                            Ui.Click(Ui.Part<TButton>(popup, "btnSave"), 5, 5);
+                        });
+                        Ui.Raise(gear, "OnClick", EventArgs.Empty);
+                        Assert.Equal("127.0.0.5", Setting("DB_IP"));
                     }
                 }
                 finally { listener.Stop(); }

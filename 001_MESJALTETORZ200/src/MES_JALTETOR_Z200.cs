@@ -153,7 +153,8 @@ namespace MES_JALTETOR_Z200
             // |DataDirectory| is resolved by ADO.NET to the application's data directory.
             string connString = "Data Source=|DataDirectory|\\MES_HYDRO.sdf";
             DataTable dt = MES_APP_Z20.DataMgmt.Local_DBQuery(connString);
-            // Only the first row is read; an empty settings table makes Rows[0] throw here.
+            // Only the first row is read; an empty settings table reads as one empty row, and the
+            // check then fails.
             string sHostIP = dt.Rows[0]["DB_IP"].ToString();
             string sDBPWD = dt.Rows[0]["DB_PWD"].ToString();
             string sDBNAME = dt.Rows[0]["DB_NAME"].ToString();
@@ -251,6 +252,8 @@ namespace MES_JALTETOR_Z200
             POP_Z2001M1 popup = new POP_Z2001M1();            
             popup.Start();
             var selectresult = popup.ShowDialog();
+            // A form shown with ShowDialog is not disposed when it closes.
+            popup.Dispose();
 
             // Only a confirmed dialog reruns the connection check and restarts the panel;
             // cancelling leaves both as they were.

@@ -23,6 +23,9 @@ namespace MES_APP_Z20
                     vAdapter.Fill(vTable);
                 }
             }
+            // Before the first save the table may have no row; it then reads as empty settings.
+            if (vTable.Rows.Count == 0)
+                vTable.Rows.Add(vTable.NewRow());
             return vTable;
         }
 

@@ -7,8 +7,9 @@ using BranoVia;
 namespace MES_APP_Z20
 {
     /// <summary>
-    /// Settings popup: one field per column of the local settings row. Save writes them all back
-    /// and returns OK; the frame's X returns Cancel and writes nothing.
+    /// Settings popup: one field per column of the local settings row. Save writes them all back,
+    /// or adds the row when there is none yet, and returns OK; the frame's X returns Cancel and
+    /// writes nothing.
     /// </summary>
     public class POP_Z2001M1 : System.Windows.Forms.Form
     {
@@ -61,7 +62,9 @@ namespace MES_APP_Z20
                 vValues[vField.Name] = vField.Value;
                 vSets.Add(vField.Name + " = @" + vField.Name);
             }
-            DataMgmt.Local_DBExecute(DataMgmt.LocalConnString, "UPDATE CONFIG SET " + string.Join(", ", vSets), vValues);
+            // A table with no row yet gets its row from the first save.
+            if (DataMgmt.Local_DBExecute(DataMgmt.LocalConnString, "UPDATE CONFIG SET " + string.Join(", ", vSets), vValues) == 0)
+                DataMgmt.Local_DBExecute(DataMgmt.LocalConnString, "INSERT INTO CONFIG (" + string.Join(", ", vValues.Keys) + ") VALUES (@" + string.Join(", @", vValues.Keys) + ")", vValues);
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
