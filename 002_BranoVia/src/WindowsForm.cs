@@ -288,7 +288,7 @@ namespace BranoVia
 
             // DrawRectangle covers width+1 pixels, so Width-1 keeps the outline inside the
             // control.
-            g.DrawRectangle( new Pen(Color.DimGray , 1 ), X , Y , Width - 1 , Height - 1 );
+            using (Pen oPen = new Pen(Color.DimGray , 1 )) g.DrawRectangle( oPen, X , Y , Width - 1 , Height - 1 );
 
             // Leaves 45 pixels on each side for the icon and the close box. At 283 wide the
             // caption gets 193. It is skipped when that width or the height is not positive.
@@ -297,7 +297,7 @@ namespace BranoVia
             if (TRect.Width > 0 && TRect.Height > 0)
             {
                 Brush bsh;
-                bsh = new LinearGradientBrush(TRect, this.ForeColor, this.ForeColor, 0, true);
+                using (bsh = new LinearGradientBrush(TRect, this.ForeColor, this.ForeColor, 0, true))
                 DrawLabel(g, s_Title_Caption, this.Font, TRect, s_TextAlign, bsh);
 
             }
@@ -307,9 +307,10 @@ namespace BranoVia
             if (TRect.Width > 0 && TRect.Height > 0)
             {
                 Brush bsh;
-                bsh = new LinearGradientBrush(TRect, this.ForeColor, this.ForeColor, 0, true);
+                using (bsh = new LinearGradientBrush(TRect, this.ForeColor, this.ForeColor, 0, true))
                 DrawLabel(g, "X", this.Font, TRect, s_TextAlign, bsh);
             }
+            kPen.Dispose();
          
 
 
