@@ -34,13 +34,9 @@ namespace BranoVia
         string s_Key_Enter_NM = "엔터 Enter";
         /// <summary>
         /// The pressed and hovered keys are tracked by index into s_KeyLists, with -1 meaning none.
-        /// Each "_before" copy holds the key just pressed or hovered until the repaint after it is
-        /// released or left.
         /// </summary>
         int s_ClickKey_Index = -1;
-        int s_ClickKey_Index_before = -1;
         int s_OnKey_Index = -1;
-        int s_OnKey_Index_before = -1;
 
         public struct keyboardType
         {
@@ -654,10 +650,8 @@ namespace BranoVia
                             if (editValue != null)
                                 editValue(sender, e);
                         }
-                        // Both indexes are set, so the pressed look is drawn now and the _before
-                        // copy survives into the repaint after release.
+                        // The pressed look is drawn now and stays until the release.
                         s_ClickKey_Index = i;
-                        s_ClickKey_Index_before = i;
                         // Refresh paints synchronously, so the pressed state is drawn before this
                         // handler returns.
                         this.Refresh();
@@ -668,8 +662,7 @@ namespace BranoVia
         }
 
         /// <summary>
-        /// Order matters. The pressed index is cleared before the repaint, so Paint redraws that
-        /// key unpressed. Only then is _before cleared.
+        /// The pressed index is cleared before the repaint, so Paint redraws that key unpressed.
         /// </summary>
         private void TKeyboard_MouseUp(object sender, MouseEventArgs e)
         {
@@ -677,7 +670,6 @@ namespace BranoVia
             {
                 s_ClickKey_Index = -1;
                 this.Refresh();
-                s_ClickKey_Index_before = -1;
             }
         }
 
@@ -706,20 +698,18 @@ namespace BranoVia
                         if (s_OnKey_Index != i)
                         {
                             s_OnKey_Index = i;
-                            s_OnKey_Index_before = i;
                             this.Refresh();
                         }
                         return;
                     }
                 }
             }
-            // Pointer is over no key. Same ordering as MouseUp: the hover is cleared before the
-            // repaint, so the old key is redrawn in its normal state.
+            // Pointer is over no key. As in MouseUp, the hover is cleared before the repaint, so
+            // the old key is redrawn in its normal state.
             if (s_OnKey_Index != -1)
             {
                 s_OnKey_Index = -1;
                 this.Refresh();
-                s_OnKey_Index_before = -1;
             }			
         }
 
