@@ -655,10 +655,11 @@ namespace BranoVia
 			{
 				// The row index is stored as a string, and RowIndex and the Value setter parse it
 				// back with Convert.ToInt32. A button past the table's end gets no Tag and no text.
-				tag = (i < sDataTable.Rows.Count) ? i.ToString() : null;
+				tag = null;
 				text = "";
 				if (i < sDataTable.Rows.Count)
                 {
+                    tag = i.ToString();
                     text = sDataTable.Rows[i][data_COLUMN.DisplayMember].ToString();
                 }
 
