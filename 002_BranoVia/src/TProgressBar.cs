@@ -65,11 +65,9 @@ namespace BranoVia
             set
             {
                 sValueMax = value;
-                // ValueMax must not be zero, because decimal division by zero throws. The rate is
-                // capped and redrawn as in Value.
-                sValueRate = sValue / sValueMax;
-                if (sValueRate > 1) sValueRate = 1;
-                this.Refresh();
+                // ValueMax must not be zero, because decimal division by zero throws. Value's
+                // setter works out the capped rate again and redraws.
+                this.Value = sValue;
             }
         }
 
