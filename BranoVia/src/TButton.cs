@@ -745,69 +745,69 @@ namespace BranoVia
                 // When pressed, the face is split 60/40 instead of 50/50. Integer division happens
                 // first, so hh 51 gives (45/10)*6 = 24 for the upper band and 21 for the lower
                 // one.
-                int Ultura = (int)(((hh - 6) / 10) * 6);
-                int Inferiore = (int)(hh - 6 - Ultura);
+                int upperHeight = (int)(((hh - 6) / 10) * 6);
+                int lowerHeight = (int)(hh - 6 - upperHeight);
 
-                Upper = new Rectangle(ii + ImageWidth + 3, jj + 3, ww - ImageWidth - iWidth - 6, Ultura);
+                Upper = new Rectangle(ii + ImageWidth + 3, jj + 3, ww - ImageWidth - iWidth - 6, upperHeight);
                 // The lower band starts right where the upper one ends. Together the two bands
                 // fill exactly the inner height hh - 6.
-                Lower = new Rectangle(ii + ImageWidth + 3, Ultura + jj + 3, ww - ImageWidth - iWidth - 6, Inferiore);
+                Lower = new Rectangle(ii + ImageWidth + 3, upperHeight + jj + 3, ww - ImageWidth - iWidth - 6, lowerHeight);
 
-                System.Drawing.Drawing2D.LinearGradientBrush aPincello;
+                System.Drawing.Drawing2D.LinearGradientBrush upperBrush;
                 // LinearGradientBrush cannot be built on a zero or negative rectangle. That
                 // happens when the button is too small or the picture and icons use up the width,
                 // so the fill is skipped in that case.
                 if (Upper.Width > 0 && Upper.Height > 0)
                 {
-                    using (aPincello = new System.Drawing.Drawing2D.LinearGradientBrush(Upper, Color.FromArgb(229, 244, 252), Color.FromArgb(196, 229, 246), 90, true))
-                    g.FillRectangle(aPincello, Upper);
+                    using (upperBrush = new System.Drawing.Drawing2D.LinearGradientBrush(Upper, Color.FromArgb(229, 244, 252), Color.FromArgb(196, 229, 246), 90, true))
+                    g.FillRectangle(upperBrush, Upper);
                 }
 
                 if (Lower.Width > 0 && Lower.Height > 0)
                 {
-                    System.Drawing.Drawing2D.LinearGradientBrush Pincello1;
-                    using (Pincello1 = new System.Drawing.Drawing2D.LinearGradientBrush(Lower, Color.FromArgb(152, 209, 239), Color.FromArgb(104, 179, 219), 90, true))
-                    g.FillRectangle(Pincello1, Lower);
+                    System.Drawing.Drawing2D.LinearGradientBrush lowerBrush;
+                    using (lowerBrush = new System.Drawing.Drawing2D.LinearGradientBrush(Lower, Color.FromArgb(152, 209, 239), Color.FromArgb(104, 179, 219), 90, true))
+                    g.FillRectangle(lowerBrush, Lower);
                 }
             }
             else
             {
-                int Ultura = (int)(hh - 6) / 2;
-                int Inferiore = (int)(hh - 6 - Ultura);
-                Upper = new Rectangle(ii + ImageWidth + 3, jj + 3, ww - ImageWidth - iWidth - 6, Ultura);
-                Lower = new Rectangle(ii + ImageWidth + 3, Ultura + jj + 3, ww - ImageWidth - iWidth - 6, Inferiore);
+                int upperHeight = (int)(hh - 6) / 2;
+                int lowerHeight = (int)(hh - 6 - upperHeight);
+                Upper = new Rectangle(ii + ImageWidth + 3, jj + 3, ww - ImageWidth - iWidth - 6, upperHeight);
+                Lower = new Rectangle(ii + ImageWidth + 3, upperHeight + jj + 3, ww - ImageWidth - iWidth - 6, lowerHeight);
                 if (s_mousemove_flag)
                 {
 
                     if (Upper.Width > 0 && Upper.Height > 0)
                     {
-                        System.Drawing.Drawing2D.LinearGradientBrush Pincello;
-                        using (Pincello = new System.Drawing.Drawing2D.LinearGradientBrush(Upper, Color.FromArgb(232, 246, 253), Color.FromArgb(217, 240, 252), 90, true))
+                        System.Drawing.Drawing2D.LinearGradientBrush upperBrush;
+                        using (upperBrush = new System.Drawing.Drawing2D.LinearGradientBrush(Upper, Color.FromArgb(232, 246, 253), Color.FromArgb(217, 240, 252), 90, true))
 
-                        g.FillRectangle(Pincello, Upper);
+                        g.FillRectangle(upperBrush, Upper);
                     }
 
                     if (Lower.Width > 0 && Lower.Height > 0)
                     {
-                        System.Drawing.Drawing2D.LinearGradientBrush Pincello1;
-                        using (Pincello1 = new System.Drawing.Drawing2D.LinearGradientBrush(Lower, Color.FromArgb(190, 230, 253), Color.FromArgb(172, 220, 247), 90, true))
-                        g.FillRectangle(Pincello1, Lower);
+                        System.Drawing.Drawing2D.LinearGradientBrush lowerBrush;
+                        using (lowerBrush = new System.Drawing.Drawing2D.LinearGradientBrush(Lower, Color.FromArgb(190, 230, 253), Color.FromArgb(172, 220, 247), 90, true))
+                        g.FillRectangle(lowerBrush, Lower);
                     }
                 }
                 else
                 {
                     if (Upper.Width > 0 && Upper.Height > 0)
                     {
-                        System.Drawing.Drawing2D.LinearGradientBrush Pincello;
-                        using (Pincello = new System.Drawing.Drawing2D.LinearGradientBrush(Upper, Color.FromArgb(242, 242, 242), Color.FromArgb(235, 235, 235), 90, true))
-                        g.FillRectangle(Pincello, Upper);
+                        System.Drawing.Drawing2D.LinearGradientBrush upperBrush;
+                        using (upperBrush = new System.Drawing.Drawing2D.LinearGradientBrush(Upper, Color.FromArgb(242, 242, 242), Color.FromArgb(235, 235, 235), 90, true))
+                        g.FillRectangle(upperBrush, Upper);
                     }
 
                     if (Lower.Width > 0 && Lower.Height > 0)
                     {
-                        System.Drawing.Drawing2D.LinearGradientBrush Pincello1;
-                        using (Pincello1 = new System.Drawing.Drawing2D.LinearGradientBrush(Lower, Color.FromArgb(221, 221, 221), Color.FromArgb(207, 207, 207), 90, true))
-                        g.FillRectangle(Pincello1, Lower);
+                        System.Drawing.Drawing2D.LinearGradientBrush lowerBrush;
+                        using (lowerBrush = new System.Drawing.Drawing2D.LinearGradientBrush(Lower, Color.FromArgb(221, 221, 221), Color.FromArgb(207, 207, 207), 90, true))
+                        g.FillRectangle(lowerBrush, Lower);
                     }
                 }
             }
@@ -822,21 +822,21 @@ namespace BranoVia
             }
             // The caption area uses the full face height and does not include the 3-pixel frame
             // inset. The alignment in DrawLabel is measured against this rectangle.
-            System.Drawing.Rectangle Lren = new Rectangle(ii + ImageWidth, jj, ww - ImageWidth - iWidth, hh);
+            System.Drawing.Rectangle captionRect = new Rectangle(ii + ImageWidth, jj, ww - ImageWidth - iWidth, hh);
 
             // Both brushes need a positive rectangle. If the picture and icons leave no width, the
             // caption is not drawn at all.
-            if (Lren.Width > 0 && Lren.Height > 0)
+            if (captionRect.Width > 0 && captionRect.Height > 0)
             {
                 // The colour of the caption depends only on ButtonSelected: selected draws with
                 // ForeColorSelect, unselected with the current ForeColor.
-                using (System.Drawing.Brush Neri = new System.Drawing.Drawing2D.LinearGradientBrush(Lren, s_ForeColorSelect, s_ForeColorSelect, 0, true))
-                using (System.Drawing.Brush Blacks = new System.Drawing.Drawing2D.LinearGradientBrush(Lren, this.ForeColor, this.ForeColor, 0, true))
+                using (System.Drawing.Brush selectedBrush = new System.Drawing.Drawing2D.LinearGradientBrush(captionRect, s_ForeColorSelect, s_ForeColorSelect, 0, true))
+                using (System.Drawing.Brush foreBrush = new System.Drawing.Drawing2D.LinearGradientBrush(captionRect, this.ForeColor, this.ForeColor, 0, true))
 
                 if (s_ButtonSelected)
-                    DrawLabel(g, s_Text, this.Font, Lren, s_TextAlign, Neri);
+                    DrawLabel(g, s_Text, this.Font, captionRect, s_TextAlign, selectedBrush);
                 else
-                    DrawLabel(g, s_Text, this.Font, Lren, s_TextAlign, Blacks);
+                    DrawLabel(g, s_Text, this.Font, captionRect, s_TextAlign, foreBrush);
             }
             gray.Dispose();
         }

@@ -759,83 +759,83 @@ namespace BranoVia
         void DrawLabel(Graphics g, string pStr, Font pFont, Rectangle pRect,  ContentAlignment pAlign, Brush pForeBrush)
         {
 			// Fixed at 0, yet added to both X and Y offsets.
-			int pHorizontal_Margin = 0;
-            RectangleF measureF = new RectangleF();
-            SizeF sizeF = new SizeF();
-            int s_Item_Horizontal = 0;
-            int s_Item_Vertical = 0;
+			int vPadding = 0;
+            RectangleF vRect = new RectangleF();
+            SizeF vSize = new SizeF();
+            int vMovedX = 0;
+            int vMovedY = 0;
             switch (pAlign)
             {
                 case ContentAlignment.TopLeft:
-                    measureF = new RectangleF(pRect.X + pHorizontal_Margin, pRect.Y + pHorizontal_Margin, pRect.Width, pRect.Height);
+                    vRect = new RectangleF(pRect.X + vPadding, pRect.Y + vPadding, pRect.Width, pRect.Height);
                     break;
                 case ContentAlignment.TopCenter:
-                    sizeF = g.MeasureString(pStr, pFont);
-                    s_Item_Horizontal = (int)(pRect.Width / 2 - sizeF.Width / 2);
-                    measureF = new RectangleF(pRect.X + pHorizontal_Margin + s_Item_Horizontal, pRect.Y + pHorizontal_Margin, pRect.Width, pRect.Height);
+                    vSize = g.MeasureString(pStr, pFont);
+                    vMovedX = (int)(pRect.Width / 2 - vSize.Width / 2);
+                    vRect = new RectangleF(pRect.X + vPadding + vMovedX, pRect.Y + vPadding, pRect.Width, pRect.Height);
                     break;
                 case ContentAlignment.TopRight:
-                    sizeF = g.MeasureString(pStr, pFont);
-                    s_Item_Horizontal = (int)(pRect.Width - sizeF.Width);
-                    measureF = new RectangleF(pRect.X + pHorizontal_Margin + s_Item_Horizontal, pRect.Y + pHorizontal_Margin, pRect.Width, pRect.Height);
+                    vSize = g.MeasureString(pStr, pFont);
+                    vMovedX = (int)(pRect.Width - vSize.Width);
+                    vRect = new RectangleF(pRect.X + vPadding + vMovedX, pRect.Y + vPadding, pRect.Width, pRect.Height);
                     break;
                 case ContentAlignment.MiddleLeft:
-                    sizeF = g.MeasureString(pStr, pFont);
-                    s_Item_Vertical = (int)((pRect.Height - sizeF.Height) / 2);
-                    measureF = new RectangleF(pRect.X + pHorizontal_Margin, pRect.Y + pHorizontal_Margin + s_Item_Vertical, pRect.Width, pRect.Height);
+                    vSize = g.MeasureString(pStr, pFont);
+                    vMovedY = (int)((pRect.Height - vSize.Height) / 2);
+                    vRect = new RectangleF(pRect.X + vPadding, pRect.Y + vPadding + vMovedY, pRect.Width, pRect.Height);
                     break;
                 case ContentAlignment.MiddleCenter:
-                    sizeF = g.MeasureString(pStr, pFont);
-                    s_Item_Horizontal = (int)(pRect.Width / 2 - sizeF.Width / 2);
+                    vSize = g.MeasureString(pStr, pFont);
+                    vMovedX = (int)(pRect.Width / 2 - vSize.Width / 2);
                     // Text wider than the key is left-aligned at offset 0 and centred as if it
                     // wrapped onto two lines, since DrawString wraps inside the rectangle. A
                     // negative vertical offset is clamped to 0.
-                    if (s_Item_Horizontal < 0)
+                    if (vMovedX < 0)
                     {
-                        s_Item_Horizontal = 0;
-                        s_Item_Vertical = (int)((pRect.Height - sizeF.Height * 2) / 2);
-                        if (s_Item_Vertical < 0)
-                            s_Item_Vertical = 0;
+                        vMovedX = 0;
+                        vMovedY = (int)((pRect.Height - vSize.Height * 2) / 2);
+                        if (vMovedY < 0)
+                            vMovedY = 0;
                     }
                     else
-                        s_Item_Vertical = (int)((pRect.Height - sizeF.Height) / 2);
-                    measureF = new RectangleF(pRect.X + pHorizontal_Margin + s_Item_Horizontal, pRect.Y + pHorizontal_Margin + s_Item_Vertical, pRect.Width, pRect.Height);
+                        vMovedY = (int)((pRect.Height - vSize.Height) / 2);
+                    vRect = new RectangleF(pRect.X + vPadding + vMovedX, pRect.Y + vPadding + vMovedY, pRect.Width, pRect.Height);
                     break;
                 case ContentAlignment.MiddleRight:
-                    sizeF = g.MeasureString(pStr, pFont);
-                    s_Item_Horizontal = (int)(pRect.Width - sizeF.Width);
-                    s_Item_Vertical = (int)((pRect.Height - sizeF.Height) / 2);
-                    measureF = new RectangleF(pRect.X + pHorizontal_Margin + s_Item_Horizontal, pRect.Y + pHorizontal_Margin + s_Item_Vertical, pRect.Width, pRect.Height);
+                    vSize = g.MeasureString(pStr, pFont);
+                    vMovedX = (int)(pRect.Width - vSize.Width);
+                    vMovedY = (int)((pRect.Height - vSize.Height) / 2);
+                    vRect = new RectangleF(pRect.X + vPadding + vMovedX, pRect.Y + vPadding + vMovedY, pRect.Width, pRect.Height);
                     break;
                 case ContentAlignment.BottomLeft:
-                    sizeF = g.MeasureString(pStr, pFont);
-                    s_Item_Vertical = (int)(pRect.Height - sizeF.Height);
-                    measureF = new RectangleF(pRect.X + pHorizontal_Margin, pRect.Y + pHorizontal_Margin + s_Item_Vertical, pRect.Width, pRect.Height);
+                    vSize = g.MeasureString(pStr, pFont);
+                    vMovedY = (int)(pRect.Height - vSize.Height);
+                    vRect = new RectangleF(pRect.X + vPadding, pRect.Y + vPadding + vMovedY, pRect.Width, pRect.Height);
                     break;
                 case ContentAlignment.BottomCenter:
-                    sizeF = g.MeasureString(pStr, pFont);
-                    s_Item_Horizontal = (int)(pRect.Width / 2 - sizeF.Width / 2);
+                    vSize = g.MeasureString(pStr, pFont);
+                    vMovedX = (int)(pRect.Width / 2 - vSize.Width / 2);
                     // Same wide-text rule as MiddleCenter, anchored to the bottom with two line
                     // heights.
-                    if (s_Item_Horizontal < 0)
+                    if (vMovedX < 0)
                     {
-                        s_Item_Horizontal = 0;
-                        s_Item_Vertical = (int)(pRect.Height - sizeF.Height * 2);
-                        if (s_Item_Vertical < 0)
-                            s_Item_Vertical = 0;
+                        vMovedX = 0;
+                        vMovedY = (int)(pRect.Height - vSize.Height * 2);
+                        if (vMovedY < 0)
+                            vMovedY = 0;
                     }
                     else
-                        s_Item_Vertical = (int)(pRect.Height - sizeF.Height);
-                    measureF = new RectangleF(pRect.X + pHorizontal_Margin + s_Item_Horizontal, pRect.Y + pHorizontal_Margin + s_Item_Vertical, pRect.Width, pRect.Height);
+                        vMovedY = (int)(pRect.Height - vSize.Height);
+                    vRect = new RectangleF(pRect.X + vPadding + vMovedX, pRect.Y + vPadding + vMovedY, pRect.Width, pRect.Height);
                     break;
                 case ContentAlignment.BottomRight:
-                    sizeF = g.MeasureString(pStr, pFont);
-                    s_Item_Horizontal = (int)(pRect.Width - sizeF.Width);
-                    s_Item_Vertical = (int)(pRect.Height - sizeF.Height);
-                    measureF = new RectangleF(pRect.X + pHorizontal_Margin + s_Item_Horizontal, pRect.Y + pHorizontal_Margin + s_Item_Vertical, pRect.Width, pRect.Height);
+                    vSize = g.MeasureString(pStr, pFont);
+                    vMovedX = (int)(pRect.Width - vSize.Width);
+                    vMovedY = (int)(pRect.Height - vSize.Height);
+                    vRect = new RectangleF(pRect.X + vPadding + vMovedX, pRect.Y + vPadding + vMovedY, pRect.Width, pRect.Height);
                     break;
             }
-            g.DrawString(pStr, pFont, pForeBrush, measureF);
+            g.DrawString(pStr, pFont, pForeBrush, vRect);
         }
 
 
@@ -855,13 +855,13 @@ namespace BranoVia
             int vWidth = k.Size.Width;
             int vHeight = k.Size.Height;
 
-			bool pCheck_onmouse = false;
-            bool pCheck_onmouse1 = false;
+			bool vPressed = false;
+            bool vHovered = false;
 			if (s_ClickKey_Index == pKeyIndex)
-				pCheck_onmouse = true;
+				vPressed = true;
 			if (s_OnKey_Index == pKeyIndex)
-				pCheck_onmouse1 = true;
-            if (pCheck_onmouse) //mouseDown
+				vHovered = true;
+            if (vPressed) //mouseDown
             {
                 g.DrawImage(BranoVia.Properties.Resources.btn00r, vLeft, vTop, 3, 3);
                 // Tiles advance 3 pixels and stop before the right corner. When the width minus 6
@@ -883,7 +883,7 @@ namespace BranoVia
             }
             else
             {
-                if (pCheck_onmouse1) //onmouse
+                if (vHovered) //onmouse
                 {
                     g.DrawImage(BranoVia.Properties.Resources.btn00o, vLeft, vTop, 3, 3);
                     for (int i = vLeft + 3; i < vLeft + vWidth - 3; i = i + 3)
@@ -926,13 +926,13 @@ namespace BranoVia
             int zWidth = vWidth - vIconWidth - vRightPos;
             // Pressed keys split the inner height into about 60/40. Example for height 91: (85 /
             // 10) * 6 = 48 for the top band and 85 - 48 = 37 for the bottom.
-            int zHeight = ((vHeight - 6) / 10) * 6;
-            int y2Height = vHeight - 6 - zHeight; 
+            int vUpperHeight = ((vHeight - 6) / 10) * 6;
+            int vLowerHeight = vHeight - 6 - vUpperHeight; 
 
-            Rectangle r1 = new Rectangle(vLeft + vIconWidth + 3, vTop + 3, vWidth - vIconWidth - vRightPos - 6, zHeight);
-            Rectangle r2 = new Rectangle(vLeft + vIconWidth + 3, vTop + zHeight + 3, vWidth - vIconWidth - vRightPos - 6, y2Height);
+            Rectangle r1 = new Rectangle(vLeft + vIconWidth + 3, vTop + 3, vWidth - vIconWidth - vRightPos - 6, vUpperHeight);
+            Rectangle r2 = new Rectangle(vLeft + vIconWidth + 3, vTop + vUpperHeight + 3, vWidth - vIconWidth - vRightPos - 6, vLowerHeight);
 
-            if (pCheck_onmouse) //mouseDown
+            if (vPressed) //mouseDown
             {
                 // LinearGradientBrush throws on a zero-sized rectangle, so bands are filled only
                 // when both sides are positive. Very small keys can get there after a Resize.
@@ -951,13 +951,13 @@ namespace BranoVia
             {
                 // Hovered and normal keys split evenly instead. Example for height 91: 42 for the
                 // top band and 43 for the bottom.
-                zHeight = (vHeight - 6) / 2;
-                y2Height = vHeight - 6 - zHeight; 
+                vUpperHeight = (vHeight - 6) / 2;
+                vLowerHeight = vHeight - 6 - vUpperHeight; 
                 
-				r1 = new Rectangle(vLeft + vIconWidth + 3, vTop + 3, vWidth - vIconWidth - vRightPos - 6, zHeight);
-		        r2 = new Rectangle(vLeft + vIconWidth + 3, vTop + zHeight + 3, vWidth - vIconWidth - vRightPos - 6, y2Height);
+				r1 = new Rectangle(vLeft + vIconWidth + 3, vTop + 3, vWidth - vIconWidth - vRightPos - 6, vUpperHeight);
+		        r2 = new Rectangle(vLeft + vIconWidth + 3, vTop + vUpperHeight + 3, vWidth - vIconWidth - vRightPos - 6, vLowerHeight);
 
-                if (pCheck_onmouse1) //onmouse
+                if (vHovered) //onmouse
                 {
                     if (r1.Width > 0 && r1.Height > 0)
                     {
@@ -993,11 +993,11 @@ namespace BranoVia
                 Brush s_ForeColor_Disable = System.Drawing.Brushes.Red;
                 // A gradient with the same start and end colour, giving a solid brush in the key's
                 // ForeColor.
-                using (Brush s_ForeBrush = new LinearGradientBrush(rContent, k.ForeColor, k.ForeColor, 0F, true))
+                using (Brush vForeBrush = new LinearGradientBrush(rContent, k.ForeColor, k.ForeColor, 0F, true))
                 // Uses the control's font family with the key's own size, in bold. The control
                 // Font's size and style are not used.
-                using (Font s_ItemFont = new Font(this.Font.Name, k.FontSize, System.Drawing.FontStyle.Bold))
-                DrawLabel(g, k.Key, s_ItemFont, rContent, ContentAlignment.MiddleCenter, s_ForeBrush);
+                using (Font vItemFont = new Font(this.Font.Name, k.FontSize, System.Drawing.FontStyle.Bold))
+                DrawLabel(g, k.Key, vItemFont, rContent, ContentAlignment.MiddleCenter, vForeBrush);
             }
             
         }

@@ -1003,17 +1003,17 @@ namespace BranoVia
 			{
 				// A single new Font is shared by all ten buttons. It is built from Button1's
 				// family, style and unit, so any per-button font set through SetFont is replaced.
-				Font pFont = new Font(Button1.Font.FontFamily, value, Button1.Font.Style, Button1.Font.Unit, Button1.Font.GdiCharSet, Button1.Font.GdiVerticalFont);
-				Button1.Font = pFont;
-				Button2.Font = pFont;
-				Button3.Font = pFont;
-				Button4.Font = pFont;
-				Button5.Font = pFont;
-				Button6.Font = pFont;
-				Button7.Font = pFont;
-				Button8.Font = pFont;
-				Button9.Font = pFont;
-				Button10.Font = pFont;
+				Font newFont = new Font(Button1.Font.FontFamily, value, Button1.Font.Style, Button1.Font.Unit, Button1.Font.GdiCharSet, Button1.Font.GdiVerticalFont);
+				Button1.Font = newFont;
+				Button2.Font = newFont;
+				Button3.Font = newFont;
+				Button4.Font = newFont;
+				Button5.Font = newFont;
+				Button6.Font = newFont;
+				Button7.Font = newFont;
+				Button8.Font = newFont;
+				Button9.Font = newFont;
+				Button10.Font = newFont;
 			}
 		}
 
@@ -1031,17 +1031,17 @@ namespace BranoVia
 			{
 				// Same as FontSize: the style is applied on top of Button1's font and shared by
 				// all ten buttons.
-				Font pFont = new Font(Button1.Font.FontFamily, Button1.Font.Size, value, Button1.Font.Unit, Button1.Font.GdiCharSet, Button1.Font.GdiVerticalFont);
-				Button1.Font = pFont;
-				Button2.Font = pFont;
-				Button3.Font = pFont;
-				Button4.Font = pFont;
-				Button5.Font = pFont;
-				Button6.Font = pFont;
-				Button7.Font = pFont;
-				Button8.Font = pFont;
-				Button9.Font = pFont;
-				Button10.Font = pFont;
+				Font newFont = new Font(Button1.Font.FontFamily, Button1.Font.Size, value, Button1.Font.Unit, Button1.Font.GdiCharSet, Button1.Font.GdiVerticalFont);
+				Button1.Font = newFont;
+				Button2.Font = newFont;
+				Button3.Font = newFont;
+				Button4.Font = newFont;
+				Button5.Font = newFont;
+				Button6.Font = newFont;
+				Button7.Font = newFont;
+				Button8.Font = newFont;
+				Button9.Font = newFont;
+				Button10.Font = newFont;
 			}
 		}
 
@@ -1164,8 +1164,8 @@ namespace BranoVia
 		{
 			// The new font takes its family, style and unit from Button1, not from the target
 			// button, so those attributes follow Button1.
-			Font pFont = new Font(Button1.Font.FontFamily, FontSize, Button1.Font.Style, Button1.Font.Unit, Button1.Font.GdiCharSet, Button1.Font.GdiVerticalFont);
-			SetFont(index, pFont);
+			Font newFont = new Font(Button1.Font.FontFamily, FontSize, Button1.Font.Style, Button1.Font.Unit, Button1.Font.GdiCharSet, Button1.Font.GdiVerticalFont);
+			SetFont(index, newFont);
 		}
 
 		/// <summary>
@@ -1175,8 +1175,8 @@ namespace BranoVia
 		public void SetFontStyle(int index, FontStyle pFontStyle)
 		{
 			// Same as SetFontSize: the size and family are taken from Button1.
-			Font pFont = new Font(Button1.Font.FontFamily, Button1.Font.Size, pFontStyle, Button1.Font.Unit, Button1.Font.GdiCharSet, Button1.Font.GdiVerticalFont);
-			SetFont(index, pFont);
+			Font newFont = new Font(Button1.Font.FontFamily, Button1.Font.Size, pFontStyle, Button1.Font.Unit, Button1.Font.GdiCharSet, Button1.Font.GdiVerticalFont);
+			SetFont(index, newFont);
 		}
 
 		/// <summary>

@@ -388,10 +388,10 @@ namespace BranoVia
             // until MouseUp.
             if (sMouseClick == true)
             {
-                int pic_width = pictureBox1.Width / 2;
-                int pic_height = pictureBox1.Height / 2;
+                int centerX = pictureBox1.Width / 2;
+                int centerY = pictureBox1.Height / 2;
 
-                double dAngle = getAngle(pic_width, pic_height, e.X, e.Y);
+                double dAngle = getAngle(centerX, centerY, e.X, e.Y);
 
                 // Example: the pointer straight right with a max of 60 gives 90 / 360 * 60 = 15.
                 // Convert.ToInt32 rounds half to even. Just left of the top gives nearly the max.
@@ -409,10 +409,10 @@ namespace BranoVia
         {
             sMouseClick = false;
 
-            int pic_width = pictureBox1.Width / 2;
-            int pic_height = pictureBox1.Height / 2;
+            int centerX = pictureBox1.Width / 2;
+            int centerY = pictureBox1.Height / 2;
 
-            double dAngle = getAngle(pic_width, pic_height, e.X, e.Y);
+            double dAngle = getAngle(centerX, centerY, e.X, e.Y);
 
             sValueInt = Convert.ToInt32((dAngle / 360) * sValueMaxInt);
 

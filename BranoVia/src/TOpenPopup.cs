@@ -39,26 +39,26 @@ namespace BranoVia {
             // background and both fields in one colour from the start.
             this.BackColor = tTextBox1.BorderBackColor;
 
-            Padding Życz;
+            Padding margin;
 
-            Życz = new Padding();
+            margin = new Padding();
             // Padding is a struct, so Margin is copied out, edited and assigned back. Editing
             // tTextBox1.Margin.Top in place does not compile.
-            Życz = tTextBox1.Margin;
+            margin = tTextBox1.Margin;
             // The 2-pixel margins on the outer sides let Panel1's BackColor, exposed as
             // BorderColor, show as a border. The sides that meet the button stay 0.
-            Życz.Top = 2;
-            Życz.Left = 2;
-            Życz.Right = 0;
-            Życz.Bottom = 2;
-            tTextBox1.Margin = Życz;
+            margin.Top = 2;
+            margin.Left = 2;
+            margin.Right = 0;
+            margin.Bottom = 2;
+            tTextBox1.Margin = margin;
 
-            Życz = tTextBox2.Margin;
-            Życz.Top = 2;
-            Życz.Left = 0;
-            Życz.Right = 2;
-            Życz.Bottom = 2;
-            tTextBox2.Margin = Życz;
+            margin = tTextBox2.Margin;
+            margin.Top = 2;
+            margin.Left = 0;
+            margin.Right = 2;
+            margin.Bottom = 2;
+            tTextBox2.Margin = margin;
         }
 
         #region // 선언
@@ -396,34 +396,34 @@ namespace BranoVia {
             }
             set
             {
-                Padding Życz;
+                Padding margin;
 
-                Życz = new Padding();
-                Życz = tTextBox1.Margin;
-
-                if (value == true)
-                {
-                    Życz.Bottom = 2;
-                }
-                else
-                {
-                    Życz.Bottom = 0;
-                }
-
-                tTextBox1.Margin = Życz;
-
-                Życz = tTextBox2.Margin;
+                margin = new Padding();
+                margin = tTextBox1.Margin;
 
                 if (value == true)
                 {
-                    Życz.Bottom = 2;
+                    margin.Bottom = 2;
                 }
                 else
                 {
-                    Życz.Bottom = 0;
+                    margin.Bottom = 0;
                 }
 
-                tTextBox2.Margin = Życz;
+                tTextBox1.Margin = margin;
+
+                margin = tTextBox2.Margin;
+
+                if (value == true)
+                {
+                    margin.Bottom = 2;
+                }
+                else
+                {
+                    margin.Bottom = 0;
+                }
+
+                tTextBox2.Margin = margin;
             }
         }
 
@@ -447,21 +447,21 @@ namespace BranoVia {
             }
             set
             {
-                Padding Życz;
+                Padding margin;
 
-                Życz = new Padding();
-                Życz = tTextBox1.Margin;
+                margin = new Padding();
+                margin = tTextBox1.Margin;
 
                 if (value == true)
                 {
-                    Życz.Left = 2;
+                    margin.Left = 2;
                 }
                 else
                 {
-                    Życz.Left = 0;
+                    margin.Left = 0;
                 }
 
-                tTextBox1.Margin = Życz;
+                tTextBox1.Margin = margin;
             }
         }
 
@@ -497,42 +497,42 @@ namespace BranoVia {
             }
             set
             {
-                Padding Życz;
+                Padding margin;
 
-                Życz = new Padding();
+                margin = new Padding();
 
                 // The right edge belongs to the name field only while column 2 has width. When the
                 // name is hidden it belongs to the code field. Set ValueName_Visuble before
                 // BorderRight, because toggling it later does not move this margin.
                 if (Panel1.ColumnStyles[2].Width == 0)
                 {
-                    Życz = tTextBox1.Margin;
+                    margin = tTextBox1.Margin;
 
                     if (value == true)
                     {
-                        Życz.Right = 2;
+                        margin.Right = 2;
                     }
                     else
                     {
-                        Życz.Right = 0;
+                        margin.Right = 0;
                     }
 
-                    tTextBox1.Margin = Życz;
+                    tTextBox1.Margin = margin;
                 }
                 else
                 {
-                    Życz = tTextBox2.Margin;
+                    margin = tTextBox2.Margin;
 
                     if (value == true)
                     {
-                        Życz.Right = 2;
+                        margin.Right = 2;
                     }
                     else
                     {
-                        Życz.Right = 0;
+                        margin.Right = 0;
                     }
 
-                    tTextBox2.Margin = Życz;
+                    tTextBox2.Margin = margin;
                 }
             }
         }
@@ -555,34 +555,34 @@ namespace BranoVia {
             }
             set
             {
-                Padding Życz;
+                Padding margin;
 
-                Życz = new Padding();
-                Życz = tTextBox1.Margin;
-
-                if (value == true)
-                {
-                    Życz.Top = 2;
-                }
-                else
-                {
-                    Życz.Top = 0;
-                }
-
-                tTextBox1.Margin = Życz;
-
-                Życz = tTextBox2.Margin;
+                margin = new Padding();
+                margin = tTextBox1.Margin;
 
                 if (value == true)
                 {
-                    Życz.Top = 2;
+                    margin.Top = 2;
                 }
                 else
                 {
-                    Życz.Top = 0;
+                    margin.Top = 0;
                 }
 
-                tTextBox2.Margin = Życz;
+                tTextBox1.Margin = margin;
+
+                margin = tTextBox2.Margin;
+
+                if (value == true)
+                {
+                    margin.Top = 2;
+                }
+                else
+                {
+                    margin.Top = 0;
+                }
+
+                tTextBox2.Margin = margin;
             }
         }
 
