@@ -720,7 +720,7 @@ namespace BranoVia
                 // Two icons are stacked in the right column, each half of the inner height. E.g.
                 // hh 51 gives iWidth (51-6)/2 = 22, so each icon is drawn 21x21 above the 3-pixel
                 // frame.
-                iWidth = (int)(hh - 6) / 2; // 우측아이콘 layout 정보 변수
+                iWidth = (hh - 6) / 2; // 우측아이콘 layout 정보 변수
                 if (img_iCon1 != null) g.DrawImage(img_iCon1, ii + ww - 3 - iWidth, jj + hh - 3 - iWidth - iWidth, iWidth - 1, iWidth - 1);
                 if (img_iCon2 != null) g.DrawImage(img_iCon2, ii + ww - 3 - iWidth, jj + hh - 3 - iWidth, iWidth - 1, iWidth - 1);
             }
@@ -730,12 +730,12 @@ namespace BranoVia
             int ImageWidth = 0;
             if (s_ImageButtonViewFlag)
             {
-                int ImageHeight = (int)(hh - 6); // 이미지 레이아웃 높이 변수
+                int ImageHeight = hh - 6; // 이미지 레이아웃 높이 변수
 
                 // With an empty caption the picture stretches across all the space left of the
                 // icon column. Otherwise it is a square as tall as the inner height, and the
                 // caption gets the rest.
-                if (s_Text == "") ImageWidth = (int)(ww - 6 - iWidth); else ImageWidth = (int)(hh - 6); // 이미지의 폭을 지정하는 영역 변수
+                if (s_Text == "") ImageWidth = ww - 6 - iWidth; else ImageWidth = hh - 6; // 이미지의 폭을 지정하는 영역 변수
 
                 if (img_iCon != null) g.DrawImage(img_iCon, ii + 3, jj + 3, ImageWidth - 1, ImageHeight - 1);
             }
@@ -745,8 +745,8 @@ namespace BranoVia
                 // When pressed, the face is split 60/40 instead of 50/50. Integer division happens
                 // first, so hh 51 gives (45/10)*6 = 24 for the upper band and 21 for the lower
                 // one.
-                int upperHeight = (int)(((hh - 6) / 10) * 6);
-                int lowerHeight = (int)(hh - 6 - upperHeight);
+                int upperHeight = ((hh - 6) / 10) * 6;
+                int lowerHeight = hh - 6 - upperHeight;
 
                 Upper = new Rectangle(ii + ImageWidth + 3, jj + 3, ww - ImageWidth - iWidth - 6, upperHeight);
                 // The lower band starts right where the upper one ends. Together the two bands
@@ -772,8 +772,8 @@ namespace BranoVia
             }
             else
             {
-                int upperHeight = (int)(hh - 6) / 2;
-                int lowerHeight = (int)(hh - 6 - upperHeight);
+                int upperHeight = (hh - 6) / 2;
+                int lowerHeight = hh - 6 - upperHeight;
                 Upper = new Rectangle(ii + ImageWidth + 3, jj + 3, ww - ImageWidth - iWidth - 6, upperHeight);
                 Lower = new Rectangle(ii + ImageWidth + 3, upperHeight + jj + 3, ww - ImageWidth - iWidth - 6, lowerHeight);
                 if (s_mousemove_flag)

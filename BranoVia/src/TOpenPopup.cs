@@ -290,14 +290,14 @@ namespace BranoVia {
                 if (value == true)
                 {
                     Panel1.ColumnStyles[0].SizeType = System.Windows.Forms.SizeType.Percent;
-                    Panel1.ColumnStyles[0].Width = (float)40;
+                    Panel1.ColumnStyles[0].Width = 40;
                     Panel1.ColumnStyles[2].SizeType = System.Windows.Forms.SizeType.Percent;
-                    Panel1.ColumnStyles[2].Width = (float)60;
+                    Panel1.ColumnStyles[2].Width = 60;
                 }
                 else
                 {
                     Panel1.ColumnStyles[0].SizeType = System.Windows.Forms.SizeType.Percent;
-                    Panel1.ColumnStyles[0].Width = (float)100;
+                    Panel1.ColumnStyles[0].Width = 100;
                     Panel1.ColumnStyles[2].SizeType = System.Windows.Forms.SizeType.Percent;
                     Panel1.ColumnStyles[2].Width = 0;
                 }

@@ -111,7 +111,7 @@ namespace BranoVia
                 {
                     // Values above 1 are read as percent, so 20 becomes 0.2. Exactly 1 stays a
                     // rate of 100%.
-                    sValueMinRate = (decimal)(sValueMinRate / 100);
+                    sValueMinRate = sValueMinRate / 100;
                 }
                 this.Refresh();
             }
@@ -182,7 +182,7 @@ namespace BranoVia
 
                     // At or above ValueMinRate the label sits just inside the top of the bar.
                     // Below it, the label sits about one text line above the bar.
-                    if (sValueRate >= Convert.ToDecimal(sValueMinRate))
+                    if (sValueRate >= sValueMinRate)
                     {
                         _tmpXY = y + Convert.ToInt32(this.Font.Height * 0.1);
                     }
@@ -223,7 +223,7 @@ namespace BranoVia
                     // At or above ValueMinRate the label ends just inside the bar's right edge;
                     // otherwise it starts just past that edge. The gap is a tenth of the text
                     // width.
-                    if (sValueRate >= Convert.ToDecimal(sValueMinRate))
+                    if (sValueRate >= sValueMinRate)
                     {
                         x = w - Convert.ToInt32(Convert.ToDecimal(_SizeF.Width) * Convert.ToDecimal(1.1));
                     }
