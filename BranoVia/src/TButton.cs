@@ -611,8 +611,6 @@ namespace BranoVia
 
         private void ShowButton(Graphics g)
         {
-            Pen gray = new Pen(Color.Gray, 1);
-
             int ii = 0;
             int jj = 0;
             int ww = this.Width;
@@ -838,7 +836,6 @@ namespace BranoVia
                 else
                     DrawLabel(g, s_Text, this.Font, captionRect, s_TextAlign, foreBrush);
             }
-            gray.Dispose();
         }
         private void TButton_Resize(object sender, EventArgs e)
         {

@@ -29,9 +29,7 @@ namespace BranoVia
             
             // Zeroes the designer's 2,2,0,2 margin so the control starts with no border, and the
             // Border getters report false until a setter turns a side on.
-            Padding m;
-            m = new Padding();
-            m = this.PanelMargin.Margin;
+            Padding m = this.PanelMargin.Margin;
             m.Top = 0;
             m.Left = 0;
             m.Right = 0;
@@ -140,9 +138,7 @@ namespace BranoVia
             }
             set
             {
-                Padding m;
-                m = new Padding();
-                m = this.PanelMargin.Margin;
+                Padding m = this.PanelMargin.Margin;
                 // The 2-pixel gap lets tableLayoutPanel1's BackColor (BorderColor) show around the
                 // check cell, which is what draws this side.
                 if (value) m.Bottom = 2; else m.Bottom = 0;
@@ -160,9 +156,7 @@ namespace BranoVia
             }
             set
             {
-                Padding m;
-                m = new Padding();
-                m = this.PanelMargin.Margin;
+                Padding m = this.PanelMargin.Margin;
                 if (value) m.Left = 2; else m.Left = 0;
                 this.PanelMargin.Margin = m;
 
@@ -182,9 +176,7 @@ namespace BranoVia
             }
             set
             {
-                Padding m;
-                m = new Padding();
-                m = this.PanelMargin.Margin;
+                Padding m = this.PanelMargin.Margin;
                 if (value) m.Right = 2; else m.Right = 0;
                 this.PanelMargin.Margin = m;
                 this.tLabel1.BorderRight = value;
@@ -200,9 +192,7 @@ namespace BranoVia
             }
             set
             {
-                Padding m;
-                m = new Padding();
-                m = this.PanelMargin.Margin;
+                Padding m = this.PanelMargin.Margin;
                 if (value) m.Top = 2; else m.Top = 0;
                 this.PanelMargin.Margin = m;
                 this.tLabel1.BorderTop = value;

@@ -84,7 +84,6 @@ namespace BranoVia
         {
             get
             {
-                tDateTime1.Value_Datetime.ToString();
                 return this.tDateTime1.Value_Datetime;
             }
             set
@@ -96,7 +95,6 @@ namespace BranoVia
         {
             get
             {
-                tDateTime2.Value_Datetime.ToString();
                 return this.tDateTime2.Value_Datetime;
             }
             set
@@ -120,9 +118,7 @@ namespace BranoVia
             {
                 // The margin is 2 when shown and 0 when hidden. It is applied to all three parts
                 // so the strip's lower edge stays level.
-                Padding p = new Padding();
-
-                p = this.tDateTime1.Margin;
+                Padding p = this.tDateTime1.Margin;
                 if (value == true)
                     p.Bottom = 2;
                 else
@@ -158,9 +154,7 @@ namespace BranoVia
             {
                 // Only the From picker, the left end, gets a left margin; the separator and the To
                 // picker keep theirs.
-                Padding p = new Padding();
-
-                p = this.tDateTime1.Margin;
+                Padding p = this.tDateTime1.Margin;
                 if (value == true)
                     p.Left = 2;
                 else
@@ -181,9 +175,7 @@ namespace BranoVia
             set
             {
                 // Only the To picker, the right end, gets a right margin.
-                Padding p = new Padding();
-
-                p = this.tDateTime2.Margin;
+                Padding p = this.tDateTime2.Margin;
                 if (value == true)
                     p.Right = 2;
                 else
@@ -204,9 +196,7 @@ namespace BranoVia
             set
             {
                 // The top margin goes on all three parts, matching BorderBottom.
-                Padding p = new Padding();
-
-                p = this.tDateTime1.Margin;
+                Padding p = this.tDateTime1.Margin;
                 if (value == true)
                     p.Top = 2;
                 else

@@ -189,8 +189,7 @@ namespace BranoVia
 
                 // Padding is a struct, so the margin is copied, changed and assigned back. Setting
                 // label1.Margin.Bottom directly would not compile.
-                Padding margin = new Padding();
-                margin = label1.Margin;
+                Padding margin = label1.Margin;
                 if (value == true)
                     margin.Bottom = 2;
                 else
@@ -211,8 +210,7 @@ namespace BranoVia
             set
             {
 
-                Padding margin = new Padding();
-                margin = label1.Margin;
+                Padding margin = label1.Margin;
                 if (value == true)
                     margin.Left = 2;
                 else
@@ -233,8 +231,7 @@ namespace BranoVia
             set
             {
 
-                Padding margin = new Padding();
-                margin = label1.Margin;
+                Padding margin = label1.Margin;
                 if (value == true)
                     margin.Right = 2;
                 else
@@ -255,8 +252,7 @@ namespace BranoVia
             set
             {
 
-                Padding margin = new Padding();
-                margin = label1.Margin;
+                Padding margin = label1.Margin;
                 if (value == true)
                     margin.Top = 2;
                 else

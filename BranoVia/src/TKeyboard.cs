@@ -922,8 +922,6 @@ namespace BranoVia
             int vIconWidth = 0;
             int vRightPos = 0;
 
-
-            int zWidth = vWidth - vIconWidth - vRightPos;
             // Pressed keys split the inner height into about 60/40. Example for height 91: (85 /
             // 10) * 6 = 48 for the top band and 85 - 48 = 37 for the bottom.
             int vUpperHeight = ((vHeight - 6) / 10) * 6;
@@ -990,7 +988,6 @@ namespace BranoVia
             Rectangle rContent = new Rectangle(vLeft + vIconWidth, vTop, vWidth - vIconWidth - vRightPos, vHeight);
             if (rContent.Width > 0 && rContent.Height > 0)
             {
-                Brush s_ForeColor_Disable = System.Drawing.Brushes.Red;
                 // A gradient with the same start and end colour, giving a solid brush in the key's
                 // ForeColor.
                 using (Brush vForeBrush = new LinearGradientBrush(rContent, k.ForeColor, k.ForeColor, 0F, true))

@@ -60,8 +60,7 @@ namespace BranoVia
                 // Padding is a struct, so the margin is copied, changed and assigned back; setting
                 // label1.Margin.Bottom directly does not compile. A 2-pixel margin lets Panel1's
                 // BackColor show as that border edge.
-                Padding l_Edges = new Padding();
-                l_Edges = label1.Margin;
+                Padding l_Edges = label1.Margin;
                 if (value) l_Edges.Bottom = 2; else l_Edges.Bottom = 0;
                 label1.Margin = l_Edges;
             }
@@ -77,8 +76,7 @@ namespace BranoVia
             get { if (label1.Margin.Left == 0) return false; else return true; }
             set
             {
-                Padding l_Edges = new Padding();
-                l_Edges = label1.Margin;
+                Padding l_Edges = label1.Margin;
                 if (value) l_Edges.Left = 2; else l_Edges.Left = 0;
                 label1.Margin = l_Edges;
             }
@@ -94,8 +92,7 @@ namespace BranoVia
             get { if (label1.Margin.Right == 0) return false; else return true; }
             set
             {
-                Padding l_Edges = new Padding();
-                l_Edges = label1.Margin;
+                Padding l_Edges = label1.Margin;
                 if (value) l_Edges.Right = 2; else l_Edges.Right = 0;
                 label1.Margin = l_Edges;
             }
@@ -111,8 +108,7 @@ namespace BranoVia
             get { if (label1.Margin.Top == 0) return false; else return true; }
             set
             {
-                Padding l_Edges = new Padding();
-                l_Edges = label1.Margin;
+                Padding l_Edges = label1.Margin;
                 if (value) l_Edges.Top = 2; else l_Edges.Top = 0;
                 label1.Margin = l_Edges;
             }

@@ -731,12 +731,12 @@ namespace BranoVia
 
             // Each member name must be distinct. Adding a second column with a name already in the
             // table throws, so two members that share a name stop CreateTable.
-            DataColumn dc = sDataTable.Columns.Add(data_COLUMN.ValueMember);
-            dc = sDataTable.Columns.Add(data_COLUMN.DisplayMember);
-            dc = sDataTable.Columns.Add(data_COLUMN.ReferenceMember1);
-            dc = sDataTable.Columns.Add(data_COLUMN.ReferenceMember2);
-            dc = sDataTable.Columns.Add(data_COLUMN.ReferenceMember3);
-            dc = sDataTable.Columns.Add(data_COLUMN.ReferenceMember4);
+            sDataTable.Columns.Add(data_COLUMN.ValueMember);
+            sDataTable.Columns.Add(data_COLUMN.DisplayMember);
+            sDataTable.Columns.Add(data_COLUMN.ReferenceMember1);
+            sDataTable.Columns.Add(data_COLUMN.ReferenceMember2);
+            sDataTable.Columns.Add(data_COLUMN.ReferenceMember3);
+            sDataTable.Columns.Add(data_COLUMN.ReferenceMember4);
         }
 
         public int AddItem(string ValueName)

@@ -123,10 +123,9 @@ namespace BranoVia
             }
             set
             {
-                Padding sTemp = new Padding();
                 // Padding is a struct, so a copy is edited and assigned back. Assigning
                 // PanelMargin.Padding.Bottom directly does not compile.
-                sTemp = PanelMargin.Padding;
+                Padding sTemp = PanelMargin.Padding;
                 if (value == true) sTemp.Bottom = 2; else sTemp.Bottom = 0;
                 PanelMargin.Padding = sTemp;
             }
@@ -142,8 +141,7 @@ namespace BranoVia
             }
             set
             {
-                Padding sTemp = new Padding();
-                sTemp = PanelMargin.Padding;
+                Padding sTemp = PanelMargin.Padding;
                 if (value == true) sTemp.Left = 2; else sTemp.Left = 0;
                 PanelMargin.Padding = sTemp;
             }
@@ -159,8 +157,7 @@ namespace BranoVia
             }
             set
             {
-                Padding sTemp = new Padding();
-                sTemp = PanelMargin.Padding;
+                Padding sTemp = PanelMargin.Padding;
                 if (value == true) sTemp.Right = 2; else sTemp.Right = 0;
                 PanelMargin.Padding = sTemp;
             }
@@ -176,8 +173,7 @@ namespace BranoVia
             }
             set
             {
-                Padding sTemp = new Padding();
-                sTemp = PanelMargin.Padding;
+                Padding sTemp = PanelMargin.Padding;
                 if (value == true) sTemp.Top = 2; else sTemp.Top = 0;
                 PanelMargin.Padding = sTemp;
             }

@@ -154,8 +154,7 @@ namespace BranoVia
             }
             set
             {
-                Padding padd = new Padding();
-                padd = PanelMargin.Padding;
+                Padding padd = PanelMargin.Padding;
                 if (value)
                     padd.Bottom = 2;
                 else
@@ -180,8 +179,7 @@ namespace BranoVia
             }
             set
             {
-                Padding padd = new Padding();
-                padd = PanelMargin.Padding;
+                Padding padd = PanelMargin.Padding;
                 if (value)
                     padd.Left = 2;
                 else
@@ -204,8 +202,7 @@ namespace BranoVia
             }
             set
             {
-                Padding padd = new Padding();
-                padd = PanelMargin.Padding;
+                Padding padd = PanelMargin.Padding;
                 if (value)
                     padd.Right = 2;
                 else
@@ -229,8 +226,7 @@ namespace BranoVia
             set
             {
 
-                Padding padd = new Padding();
-                padd = PanelMargin.Padding;
+                Padding padd = PanelMargin.Padding;
                 if (value)
                     padd.Top = 2;
                 else
@@ -356,10 +352,9 @@ namespace BranoVia
         /// </summary>
         private void TNumericUpDown_Resize(object sender, EventArgs e)
         {
-            int padd = 0;
             // Centres the text box vertically. With the designer sizes, 49 - 26 = 23, which halves
             // to a top of 11. A negative gap is kept as is, not halved.
-            padd = PanelMargin.Height - textBox1.Height;
+            int padd = PanelMargin.Height - textBox1.Height;
 
             if( padd > 0 )
                 padd /= 2;

@@ -39,12 +39,9 @@ namespace BranoVia {
             // background and both fields in one colour from the start.
             this.BackColor = tTextBox1.BorderBackColor;
 
-            Padding margin;
-
-            margin = new Padding();
             // Padding is a struct, so Margin is copied out, edited and assigned back. Editing
             // tTextBox1.Margin.Top in place does not compile.
-            margin = tTextBox1.Margin;
+            Padding margin = tTextBox1.Margin;
             // The 2-pixel margins on the outer sides let Panel1's BackColor, exposed as
             // BorderColor, show as a border. The sides that meet the button stay 0.
             margin.Top = 2;
@@ -203,10 +200,9 @@ namespace BranoVia {
                     {
                         tTextBox1.Value = frm.Value;
                         tTextBox1.Tag = frm.Value;
-                        EventArgs es = new EventArgs();
                         if (enterKeyDown != null)
                         {
-                            enterKeyDown(this, es);
+                            enterKeyDown(this, new EventArgs());
                         }
                     }
                     // Forms shown with ShowDialog are not disposed when they close, so each one is
@@ -224,10 +220,9 @@ namespace BranoVia {
                     {
                         tTextBox1.Value = frm1.Value;
                         tTextBox1.Tag = frm1.Value;
-                        EventArgs es = new EventArgs();
                         if (enterKeyDown != null)
                         {
-                            enterKeyDown(this, es);
+                            enterKeyDown(this, new EventArgs());
                         }
                     }
 
@@ -269,18 +264,16 @@ namespace BranoVia {
         {
             get
             {
-                bool _ValueName_Visuble;
                 // Column 2's width is the only record of whether the name field is shown.
                 // BorderRight reads the same test.
                 if (Panel1.ColumnStyles[2].Width == 0)
                 {
-                    _ValueName_Visuble = false;
+                    return false;
                 }
                 else
                 {
-                    _ValueName_Visuble = true;
+                    return true;
                 }
-                return _ValueName_Visuble;
             }
             set
             {
@@ -381,25 +374,20 @@ namespace BranoVia {
         {
             get
             {
-                bool _BorderBottom;
                 // The getter checks only the code field. The setter keeps both fields in step, so
                 // this holds unless their margins are changed elsewhere.
                 if (tTextBox1.Margin.Bottom == 0)
                 {
-                    _BorderBottom = false;
+                    return false;
                 }
                 else
                 {
-                    _BorderBottom = true;
+                    return true;
                 }
-                return _BorderBottom;
             }
             set
             {
-                Padding margin;
-
-                margin = new Padding();
-                margin = tTextBox1.Margin;
+                Padding margin = tTextBox1.Margin;
 
                 if (value == true)
                 {
@@ -432,25 +420,20 @@ namespace BranoVia {
         {
             get
             {
-                bool _BorderLeft;
                 // Only the code field has a left edge on the outside, because the name field's
                 // left edge meets the button.
                 if (tTextBox1.Margin.Left == 0)
                 {
-                    _BorderLeft = false;
+                    return false;
                 }
                 else
                 {
-                    _BorderLeft = true;
+                    return true;
                 }
-                return _BorderLeft;
             }
             set
             {
-                Padding margin;
-
-                margin = new Padding();
-                margin = tTextBox1.Margin;
+                Padding margin = tTextBox1.Margin;
 
                 if (value == true)
                 {
@@ -470,36 +453,32 @@ namespace BranoVia {
         {
             get
             {
-                bool _BorderRight;
                 if (Panel1.ColumnStyles[2].Width == 0)
                 {
                     if (tTextBox1.Margin.Right == 0)
                     {
-                        _BorderRight = false;
+                        return false;
                     }
                     else
                     {
-                        _BorderRight = true;
+                        return true;
                     }
                 }
                 else
                 {
                     if (tTextBox2.Margin.Right == 0)
                     {
-                        _BorderRight = false;
+                        return false;
                     }
                     else
                     {
-                        _BorderRight = true;
+                        return true;
                     }
                 }
-                return _BorderRight;
             }
             set
             {
                 Padding margin;
-
-                margin = new Padding();
 
                 // The right edge belongs to the name field only while column 2 has width. When the
                 // name is hidden it belongs to the code field. Set ValueName_Visuble before
@@ -542,23 +521,18 @@ namespace BranoVia {
         {
             get
             {
-                bool _BorderTop;
                 if (tTextBox1.Margin.Top == 0)
                 {
-                    _BorderTop = false;
+                    return false;
                 }
                 else
                 {
-                    _BorderTop = true;
+                    return true;
                 }
-                return _BorderTop;
             }
             set
             {
-                Padding margin;
-
-                margin = new Padding();
-                margin = tTextBox1.Margin;
+                Padding margin = tTextBox1.Margin;
 
                 if (value == true)
                 {

@@ -178,7 +178,6 @@ namespace BranoVia
 
                     _Text = (sValueRate * 100).ToString("N0") + "%";
                     _SizeF = g.MeasureString(_Text, this.Font);
-                    _tmpXY = 0;
 
                     // At or above ValueMinRate the label sits just inside the top of the bar.
                     // Below it, the label sits about one text line above the bar.
@@ -218,7 +217,6 @@ namespace BranoVia
 
                     _Text = (sValueRate * 100).ToString("N0") + "%";
                     _SizeF = g.MeasureString(_Text, this.Font);
-                    _tmpXY = 0;
 
                     // At or above ValueMinRate the label ends just inside the bar's right edge;
                     // otherwise it starts just past that edge. The gap is a tenth of the text

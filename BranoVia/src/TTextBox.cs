@@ -104,10 +104,9 @@ namespace BranoVia
             }
             set
             {
-                Padding sTemp = new Padding();
                 // Padding is a struct, so a copy is edited and assigned back. Assigning
                 // PanelMargin.Margin.Bottom directly does not compile.
-                sTemp = PanelMargin.Margin;
+                Padding sTemp = PanelMargin.Margin;
                 if (value == true) sTemp.Bottom = 2; else sTemp.Bottom = 0;
                 PanelMargin.Margin = sTemp;
                 TTextBox_Resize(null, null);
@@ -124,8 +123,7 @@ namespace BranoVia
             }
             set
             {
-                Padding sTemp = new Padding();
-                sTemp = PanelMargin.Margin;
+                Padding sTemp = PanelMargin.Margin;
                 if (value == true) sTemp.Left = 2; else sTemp.Left = 0;
                 PanelMargin.Margin = sTemp;
                 TTextBox_Resize(null, null);
@@ -142,8 +140,7 @@ namespace BranoVia
             }
             set
             {
-                Padding sTemp = new Padding();
-                sTemp = PanelMargin.Margin;
+                Padding sTemp = PanelMargin.Margin;
                 if (value == true) sTemp.Right = 2; else sTemp.Right = 0;
                 PanelMargin.Margin = sTemp;
                 TTextBox_Resize(null, null);
@@ -160,8 +157,7 @@ namespace BranoVia
             }
             set
             {
-                Padding sTemp = new Padding();
-                sTemp = PanelMargin.Margin;
+                Padding sTemp = PanelMargin.Margin;
                 if (value == true) sTemp.Top = 2; else sTemp.Top = 0;
                 PanelMargin.Margin = sTemp;
                 TTextBox_Resize(null, null);
@@ -256,8 +252,7 @@ namespace BranoVia
         /// </summary>
         private void TTextBox_Resize(object sender, EventArgs e)
         {
-            Int32 iTop = 0;
-            iTop = PanelMargin.Height - textBox1.Height;
+            Int32 iTop = PanelMargin.Height - textBox1.Height;
             if (iTop > 0) iTop /= 2;
 
             textBox1.Top = iTop;  textBox1.Left = PanelMargin.Margin.Left;

@@ -224,9 +224,7 @@ namespace BranoVia
                 // The border is the 2-pixel PanelMargin padding, through which its BackColor
                 // shows. Padding is a struct, so the edited copy must be assigned back or the
                 // change is lost.
-                System.Windows.Forms.Padding pad;
-                pad = new System.Windows.Forms.Padding();
-                pad = PanelMargin.Padding;
+                System.Windows.Forms.Padding pad = PanelMargin.Padding;
                 if (value) pad.Bottom = 2; else pad.Bottom = 0;
                 PanelMargin.Padding = pad;
             }
@@ -241,9 +239,7 @@ namespace BranoVia
             }
             set
             {
-                System.Windows.Forms.Padding pad;
-                pad = new System.Windows.Forms.Padding();
-                pad = PanelMargin.Padding;
+                System.Windows.Forms.Padding pad = PanelMargin.Padding;
                 // Same rule as BorderBottom, for the left edge.
                 if (value) pad.Left = 2; else pad.Left = 0;
                 PanelMargin.Padding = pad;
@@ -258,9 +254,7 @@ namespace BranoVia
             }
             set
             {
-                System.Windows.Forms.Padding pad;
-                pad = new System.Windows.Forms.Padding();
-                pad = PanelMargin.Padding;
+                System.Windows.Forms.Padding pad = PanelMargin.Padding;
                 if (value) pad.Right = 2; else pad.Right = 0;
                 PanelMargin.Padding = pad;
             }
@@ -274,9 +268,7 @@ namespace BranoVia
             }
             set
             {
-                System.Windows.Forms.Padding pad;
-                pad = new System.Windows.Forms.Padding();
-                pad = PanelMargin.Padding;
+                System.Windows.Forms.Padding pad = PanelMargin.Padding;
                 if (value) pad.Top = 2; else pad.Top = 0;
                 PanelMargin.Padding = pad;
             }

@@ -236,7 +236,6 @@ namespace BranoVia
         /// </summary>
         private void ShowWindow(Graphics g)
         {
-            Pen kPen = new Pen(Color.Gray, 1 );
            
 
             int X = 0 , Y = 0 ;
@@ -310,7 +309,6 @@ namespace BranoVia
                 using (bsh = new LinearGradientBrush(TRect, this.ForeColor, this.ForeColor, 0, true))
                 DrawLabel(g, "X", this.Font, TRect, s_TextAlign, bsh);
             }
-            kPen.Dispose();
          
 
 

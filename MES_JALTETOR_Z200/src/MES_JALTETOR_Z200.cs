@@ -151,8 +151,7 @@ namespace MES_JALTETOR_Z200
         private void SetTitle()
         {            
             // |DataDirectory| is resolved by ADO.NET to the application's data directory.
-            string connString = "Data Source=|DataDirectory|\\MES_HYDRO.sdf";
-            DataTable dt = MES_APP_Z20.DataMgmt.Local_DBQuery(connString);
+            DataTable dt = MES_APP_Z20.DataMgmt.Local_DBQuery(MES_APP_Z20.DataMgmt.LocalConnString);
             // Only the first row is read; an empty settings table reads as one empty row, and the
             // check then fails.
             string sHostIP = dt.Rows[0]["DB_IP"].ToString();
@@ -203,13 +202,10 @@ namespace MES_JALTETOR_Z200
             try
             {
                 // Query구성
-                string query = "";
-                
-                query = "CM97";
+                string query = "CM97";
                 query += pServerIP;
 
-                DataTable dataCheck = null;
-                dataCheck = new DataTable();
+                DataTable dataCheck = new DataTable();
                 string sGetDataResult = FuncUtil.GetDataSql(this, query, ref dataCheck, ref iRowCount
                     , Global.workinfo.szServerIP, Global.workinfo.szPortNo);
                 if (!sGetDataResult.Equals("OK"))
