@@ -187,7 +187,7 @@ namespace BranoVia {
             // other value, including TEXT1 and null, does nothing here.
             switch (sDefaultPopup)
             {
-                case "NUMERIC":
+                case DefaultPopupType.NUMERIC:
                     frmEditNumeric frm = new frmEditNumeric();
 
                     frm.Caption = sCaption;
@@ -210,7 +210,7 @@ namespace BranoVia {
                     frm.Dispose();
                     break;
 
-                case "TEXT":
+                case DefaultPopupType.TEXT:
                     frmEditText frm1 = new frmEditText();
 
                     frm1.Caption = sCaption;

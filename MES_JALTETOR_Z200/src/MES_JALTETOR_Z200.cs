@@ -154,10 +154,10 @@ namespace MES_JALTETOR_Z200
             DataTable dt = MES_APP_Z20.DataMgmt.Local_DBQuery(MES_APP_Z20.DataMgmt.LocalConnString);
             // Only the first row is read; an empty settings table reads as one empty row, and the
             // check then fails.
-            string sHostIP = dt.Rows[0]["DB_IP"].ToString();
-            string sDBPWD = dt.Rows[0]["DB_PWD"].ToString();
-            string sDBNAME = dt.Rows[0]["DB_NAME"].ToString();
-            string sDBID = dt.Rows[0]["DB_ID"].ToString();
+            string sHostIP = dt.Rows[0][Config.DB_IP].ToString();
+            string sDBPWD = dt.Rows[0][Config.DB_PWD].ToString();
+            string sDBNAME = dt.Rows[0][Config.DB_NAME].ToString();
+            string sDBID = dt.Rows[0][Config.DB_ID].ToString();
             // 1433 is the default SQL Server port; the title shows OK or FAIL from this single
             // check.
             bool bret = TcpHelper.CheckingConnectionDBServer(sHostIP, 1433, sDBID, sDBPWD, sDBNAME);
